@@ -1,0 +1,187 @@
+using UnityEngine;
+
+public class MainMenu : ButtonPanel
+{
+	float initX = 0f;
+	float initY = 0f;
+	float initialSpacing = 0f;
+	float finalSpacing = 0f;
+
+	public MainMenu(GameController theReference)
+	: base(theReference)
+	{
+	}
+
+	/// <summary>
+	/// The panel starts half a screen below its target y and springs back up with a back-out ease.
+	/// </summary>
+	public void TweenIn()
+	{
+		float ny = this.y;
+		this.y = (float)(-1.0 * Futile.screen.pixelHeight / 2.0 );
+
+		TweenConfig tc = new TweenConfig();
+		tc.floatProp("y",ny,false);
+		tc.setEaseType(EaseType.BackOut);
+		Go.to(this,0.4f,tc);
+	}
+
+	public void TweenItIn()
+	{
+		EndTweensNow();
+		TweenIn();
+		SwapAllExistingShaderPrograms();
+	}
+	
+	/// <summary>
+	/// Atlas key is built from the size, so buttons of equal size share one drawn texture, which is
+	/// created only once.
+	/// </summary>
+	public CustomButton MakeButton(string str,float trueWidth,float trueHeight)
+	{
+		string prefix = "TheCycleButton" + trueWidth + trueHeight;
+
+		if(!Futile.atlasManager.DoesContainAtlas(prefix))
+		{
+			FSoundAndDrawingUtils utils = new FSoundAndDrawingUtils();
+			Texture2D texture = utils.DrawWhiteSquareBox((int)(trueWidth*Futile.resourceScale),(int)(trueHeight*Futile.resourceScale));
+			Futile.atlasManager.LoadImage(prefix,texture);	
+		}
+
+		CustomButton button = new CustomButton(prefix);
+		button.AddLabel("HelveticaStroke",str,new Color(1f,1f,1f));
+		// The label is scaled so that its text fills 40% of the button height.
+		button.label.scale = (trueHeight / button.label.textRect.height) * 0.4f;
+		button.label.SetAnchor(0.5f,0.55f);
+		button.y = initY;
+		button.x = 0f;
+		// initialSpacing is never set here, so every button starts at the same initY until the
+		// column places them.
+		initY -= initialSpacing;
+		return button;
+	}
+
+	public void CreateTheButtons(float width,float height)
+	{
+		FSprite sprite = createBackground(width,height);
+		sprite.color = new UnityEngine.Color(0f,0.6f,0f);
+
+		ButtonColumn builder = new ButtonColumn(controller);
+
+		// The panel height is split into ninths. Each button is one ninth tall and seven ninths
+		// wide, and rows are 1.2 ninths apart.
+		float yi = height / 9.0f;
+		float elementWidth = yi * 7f;
+
+		CustomButton s1 = MakeButton("SINGLE PLAYER",elementWidth,yi);
+		s1.SetColors(new UnityEngine.Color(0f,0.5f,1f),new UnityEngine.Color(1f,1f,1f));
+		s1.SignalPress += SinglePlayer;
+		builder.AddChild(s1);
+
+		CustomButton s2 = MakeButton("YOU vs COMPUTER",elementWidth,yi);
+		s2.SetColors(new UnityEngine.Color(0f,1f,0.5f),new UnityEngine.Color(1f,1f,1f));
+		s2.SignalPress += VersusComputer;
+		builder.AddChild(s2);
+
+		CustomButton s4 = MakeButton("PASS n PLAY",elementWidth,yi);
+		s4.SetColors(new UnityEngine.Color(0.5f,1f,1f),new UnityEngine.Color(1f,1f,1f));
+		s4.SignalPress += VersusFriend;
+		builder.AddChild(s4);
+
+		CustomButton s5 = MakeButton("WORLD WIDE MULTIPLAYER",elementWidth,yi);
+		s5.SetColors(new UnityEngine.Color(1f,0f,0.5f),new UnityEngine.Color(1f,1f,1f));
+		s5.SignalPress += VersusOtherGuys;
+		builder.AddChild(s5);
+
+		builder.PlaceThemVertically(yi+(yi*0.2f));
+
+		this.AddChild(builder);
+
+		FSprite writer = new FSprite("yatzyaddictlogo"); 
+		float oi = writer.width;
+		// efi is half of the height the column leaves free. The logo is sized to 90% of it and
+		// centred in the upper part.
+		float efi = (height - builder.GetUsedHeightInPixels()) / 2.0f;
+		writer.y = builder.GetUsedHeightInPixels() / 2.0f + (efi/2.0f);
+		writer.scale = (efi / writer.height) * 0.9f;
+		float zx = width * 0.9f;
+		// If the logo is too wide, it is scaled instead by the ratio to its unscaled width, capped
+		// at 90% of the panel width.
+		if(writer.width > zx)
+		{
+			writer.scale = zx / oi;
+		}
+		this.AddChild(writer);
+		// The column is shifted down and the logo nudged down, so the logo sits in the top gap.
+		builder.y -= (efi/2.0f);
+		writer.y -= (efi/4.0f);
+	}
+
+	/// <summary>
+	/// The panel is centred on screen before the children are built, so the buttons lay out around
+	/// its origin.
+	/// </summary>
+	public override void createView(float width,float height)
+	{
+		base.createView(width,height);
+		x = width / 2.0f;
+		y = height / 2.0f;
+		CreateTheButtons(width,height);
+		this.offscreen = false;
+	}
+	
+	public void CallbackTimer()
+	{
+		ClosePanel();
+		Sfx.PlayCloseSound();
+	}
+	
+	public void SinglePlayer(CustomButton sender)
+	{
+		UnityEngine.Debug.Log("SINGLE PLAYER");
+
+		// The mode is chosen before the panel closes, so the pre-game loop starts the new game.
+		controller.preGame.SelectSinglePlayer();
+		CallbackTimer();
+	}
+	
+	public void VersusComputer(CustomButton sender)
+	{
+		UnityEngine.Debug.Log("YOU VS COMPUTER");
+
+		controller.positive.DisplayNiceMessage("COMING SOON!","WE ARE WORKING AROUND THE CLOCK TO GET YOU NEW FEATURES!\n" +
+		                                                       "STAY TUNED!\nTHANK YOU!\n   -Toby");
+	}
+	
+	public void VersusFriend(CustomButton sender)
+	{
+		UnityEngine.Debug.Log("PASS n PLAY");
+		controller.positive.DisplayNiceMessage("COMING SOON!","WE ARE WORKING AROUND THE CLOCK TO GET YOU NEW FEATURES!\n" +
+		                                                       "STAY TUNED!\nTHANK YOU!\n   -Toby");
+	}
+	
+	public void VersusOtherGuys(CustomButton sender)
+	{
+		UnityEngine.Debug.Log("NETWORK GAME");
+
+		controller.positive.DisplayNiceMessage("COMING SOON!","WE ARE WORKING AROUND THE CLOCK TO GET YOU NEW FEATURES!\n" +
+		                                                       "STAY TUNED!\nTHANK YOU!\n   -Toby");
+	}
+	
+	public void BackToMenu(CustomButton sender)
+	{
+		Sfx.PlayCloseSound();
+		ClosePanel();
+		controller.titleScreen.Show();
+	}
+
+	public void CloseMe(CustomButton sender)
+	{
+		CallbackTimer();
+	}
+	
+	public override void process()
+	{
+		base.process();
+	}
+}

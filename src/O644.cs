@@ -1,0 +1,121 @@
+using UnityEngine;
+
+public class O644 : O714
+{
+
+
+	public O644(O100 k) : base(k)
+	{
+		
+	}
+	
+	public void O646()
+	{
+		
+		float ll=y;
+		// The menu is moved below the screen and then tweened back to where it was.
+		y = -Futile.screen.O1605/2;
+
+		
+		TweenConfig p=new TweenConfig();
+
+
+		p.floatProp("y",ll,false);
+		
+		p.setEaseType(EaseType.BackIn);
+		Go.to (this,0.5f,p);
+	}
+	public void O647()
+	{
+		
+		// The tween runs before O730 is called.
+		O646();
+		
+		O730();
+	}
+	
+	
+	
+	public string O648()
+	{
+		string text = "DEBUG MENU\n";
+		text += O1002.O1008();
+		return text;
+	}
+	
+	
+	
+	public override void createView(float width,float height)
+	{
+		
+		base.createView (width,height);
+		
+		float h = height;
+		
+		x = width/2;
+		y = height/2;
+		 
+		O1955 s=createBackground (width,height);
+
+		s.O1970 = new Color (.0f,.6f,.0f );
+		
+
+		float delta34 =h*.1f;
+		
+ string s4 = O648();
+		
+		O1782 tf2 = new O1782 ("HelveticaStroke","M");
+		float vf = 32;
+
+
+		// The font scale makes one glyph line about 1/32 of the panel height.
+		float jk =height/vf;
+
+
+		tf2.scale =( jk/tf2.O1804.height);
+
+		// Top-left anchor, so the text begins at the panel's top-left corner.
+		tf2.O1823 (0,1);
+		tf2.x = -(width/2)    ;
+		tf2.y = height/2;
+		 
+
+
+		 AddChild(tf2);
+		
+		tf2.O1800 = s4;
+		
+		
+		O2039 eee2 = O508.O509("CLOSE",delta34,.6f);
+		eee2.x = 0;
+		eee2.y = -h/2+delta34;
+		 
+		 eee2.SignalRelease += O651;
+		AddChild(eee2);
+
+		
+		// Set last so it overrides whatever the base createView set.
+		O716 = false;
+		
+	}
+	
+	public void O651(O2039 button)
+	{
+
+		O731();
+		
+		O1073.O1094();
+		
+	}
+	
+	
+	public override void process()
+	{
+		
+		base.process();
+		
+	}
+	
+	
+
+}

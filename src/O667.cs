@@ -1,0 +1,46 @@
+using UnityEngine;
+
+public class O667  {
+
+
+	
+	
+	/// <summary>
+	/// -1 means not computed yet, so a real hash of -1 would be computed again on every call.
+	/// </summary>
+	static int cachedIdHash = -1;
+	
+	
+	static string cachedIdDigest;
+	
+	 
+	public static string O670() {
+		return SystemInfo.deviceUniqueIdentifier;
+	}
+	
+	
+	
+	public static string O671() {
+		if(cachedIdDigest==null)
+		{
+			cachedIdDigest= O1011.O1046(SystemInfo.deviceUniqueIdentifier);
+
+		}
+		return  cachedIdDigest;
+	}
+	
+	
+	public static int O672()
+	{
+		if(cachedIdHash==-1) 
+		{
+			
+			cachedIdHash = O1011.O1044(SystemInfo.deviceUniqueIdentifier);
+			
+		}
+		return cachedIdHash;
+		
+	}
+	
+	
+}

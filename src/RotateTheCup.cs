@@ -1,0 +1,188 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// The shaker cup: it wobbles while ok is set and glows while rolling is allowed.
+/// </summary>
+public class RotateTheCup : GoParent
+{
+	private GameController controller;
+	bool ok = false;
+	bool glowing = false;
+	double someValue;
+	FSprite cupSprite;
+	FSprite glow2;
+	FSprite glow1;
+	float rotation1;
+	float glowRotation2;
+	float negF1;
+	float negF2;
+	float negF3;
+	float radiusFloat;
+	float pulseSpeed;
+	float pulseMax;
+	bool youMayCheck = true;
+
+	public RotateTheCup(GameController theController)
+	{
+		rotation1 = 0f;
+		glowRotation2 = 10f;
+		controller = theController;
+		ok = true;
+		glowing = true;
+	}
+
+	/// <summary>
+	/// ok is always cleared here; only ShakerLock sets it again, so the cup wobbles only while a
+	/// roll is in progress.
+	/// </summary>
+	public void SetOkayFlag(bool f)
+	{
+		ok = false;
+		if(f == true)
+		{
+			youMayCheck = true;
+			glowing = true;
+		}
+		else
+		{
+			youMayCheck = false;
+			glowing = false;
+		}
+	}
+
+	public void ShakerLock()
+	{
+		SetOkayFlag(false);
+		ok = true;
+	}
+
+	public void CreateIt(float width,float height,float buffer)
+	{
+		float realwidth = width - buffer;
+		float midwidth = buffer + (realwidth * 0.9f); 
+		x = midwidth;
+
+		float theheight = height * 0.13f;
+		y = theheight;
+
+		float temporary = height * 0.25f;
+
+		glow2 = new FSprite("glow");
+		glow2.x = 0f;
+		glow2.y = 0f;
+		glow2.alpha = 0.5f;
+		glow2.rotation = rotation1;
+		glow2.scale = temporary / glow2.height * 1.75f;
+		AddChild(glow2);
+		
+		radiusFloat = temporary / glow2.height;
+		
+		glow1 = new FSprite("glow");
+		glow1.x = 0f;
+		glow1.y = 0f;
+		glow1.alpha = 0.5f;
+		glow1.rotation = glowRotation2;
+		glow1.scale = temporary / glow1.height * 1.75f;
+		AddChild(glow1);
+
+		cupSprite = new FSprite("cup");
+		cupSprite.x = 0f;
+		cupSprite.y = 0f;
+		cupSprite.scale = temporary / cupSprite.height;
+		cupSprite.rotation = -30f;
+		AddChild(cupSprite);
+
+		CustomButton touchArea = new CustomButton("purple");
+		touchArea.x = 0f;
+		touchArea.y = 0f;
+		touchArea.background.width = cupSprite.width;
+		touchArea.background.height = cupSprite.height;
+		touchArea.SignalPress += TheCupTouched;
+		touchArea.alpha = 0f;
+		AddChild(touchArea);
+	}
+
+	/// <summary>
+	/// The checks run in order: roll limit, then all dice locked, then the disabled flag, so the
+	/// player sees why no roll happens.
+	/// </summary>
+	public void TheCupTouched(CustomButton button)
+	{
+		if(controller.rules.currentRollNumber >= controller.rules.rollCount)
+		{
+			UnityEngine.Debug.Log("NO MORE ROLLS!");
+			Sfx.PlayErrorSound();
+			controller.positive.DisplayNiceMessage("NO MORE ROLLS","NO MORE ROLLS THIS ROUND\nYOU ONLY GET 3 ROLLS PER ROUND\nCHOOSE A SCORE SLOT");
+			return;
+		}
+		if(controller.dice.CountLocked() == 5)
+		{
+			UnityEngine.Debug.Log("NO DICE TO THROW!");
+			Sfx.PlayErrorSound();
+			controller.positive.DisplayNiceMessage("NO DICE TO THROW","ALL DICE ARE IN THE RACK\nPLACE UNWANTED DICE ON THE FLOOR");
+			return;
+		}
+		if(youMayCheck == false)
+		{
+			UnityEngine.Debug.Log("SHAKER CUP : TOUCH IS DISABLED!");
+			return;
+		}
+		controller.soupMan.StartShaking();
+		controller.preGame.MustChangeGameLogic(10410);
+	}
+	
+	public void PulseShit()
+	{
+		pulseMax += 0.10f;
+		pulseSpeed -= 0.3f;
+
+		if(ok == true)
+		{
+			// Wobbles the cup between -60 and 0 degrees around its rest angle of -30.
+			double sizz = Math.Sin(someValue)*30.0;
+			cupSprite.rotation = (float)(sizz - 30d);
+			someValue += 0.1f;
+		}
+		else
+		{
+			cupSprite.rotation = -30f;
+		}
+
+		bool twobbon = glowing;
+		
+		// The glow is suppressed whenever all five dice are locked, whatever the glowing flag
+		// says.
+		if(controller.dice.CountLocked() == 5)
+		{
+			twobbon = false;
+		}
+
+		if(twobbon == true)
+		{
+			negF1 += 0.01f;
+			negF2 += 0.013f;
+
+			glow2.rotation = pulseMax;
+			glow1.rotation = pulseSpeed;
+			glow2.alpha = negF3;
+			glow1.alpha = negF3;
+			// The glow fades in by 0.01 per frame and is capped at full alpha; it resets to 0 when
+			// the glow stops.
+			negF3 += 0.01f;
+			if(negF3 > 1.0f)
+			{
+				negF3 = 1f;
+			}
+
+			cupSprite.SetElementByName("cup_glow");
+		}
+		else
+		{
+			cupSprite.SetElementByName("cup");
+			glow2.alpha = 0f;
+			glow1.alpha = 0f;
+			negF3 = 0f;
+		}
+	}
+}
