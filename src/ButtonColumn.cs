@@ -1,9 +1,9 @@
-public class ButtonColumn : GoParent
+public class ButtonColumn : FContainer
 {
-	private GameController controller;
+	private YatzyGameControllerFull controller;
 	private float spacing = 0f;
 
-	public ButtonColumn(GameController theController)
+	public ButtonColumn(YatzyGameControllerFull theController)
 	{
 		this.controller = theController;
 	}
@@ -13,7 +13,7 @@ public class ButtonColumn : GoParent
 	/// </summary>
 	public int GetUsedHeightInPixels()
 	{
-		int count = GetLength();
+		int count = GetChildCount();
 
 		int height = (int)(count * spacing);
 
@@ -28,14 +28,14 @@ public class ButtonColumn : GoParent
 	{
 		this.spacing = height;
 		
-		int count = GetLength();
+		int count = GetChildCount();
 		float center = count * height;
 		float firstCenter = center / 2f;
 		firstCenter -= height / 2f;
 
 		for (int i = 0; i < count; i = i + 1)
 		{
-			RenderNode node = GetNodeAtIndex(i);
+			FNode node = GetChildAt(i);
 			node.y = firstCenter;
 			firstCenter -= height;
 		}

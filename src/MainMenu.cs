@@ -1,13 +1,13 @@
 using UnityEngine;
 
-public class MainMenu : ButtonPanel
+public class MainMenu : YatzyPopupView
 {
 	float initX = 0f;
 	float initY = 0f;
 	float initialSpacing = 0f;
 	float finalSpacing = 0f;
 
-	public MainMenu(GameController theReference)
+	public MainMenu(YatzyGameControllerFull theReference)
 	: base(theReference)
 	{
 	}
@@ -28,27 +28,27 @@ public class MainMenu : ButtonPanel
 
 	public void TweenItIn()
 	{
-		EndTweensNow();
+		Go.killAllTweensWithTarget(this);
 		TweenIn();
-		SwapAllExistingShaderPrograms();
+		showPopup();
 	}
 	
 	/// <summary>
 	/// Atlas key is built from the size, so buttons of equal size share one drawn texture, which is
 	/// created only once.
 	/// </summary>
-	public CustomButton MakeButton(string str,float trueWidth,float trueHeight)
+	public FButton MakeButton(string str,float trueWidth,float trueHeight)
 	{
 		string prefix = "TheCycleButton" + trueWidth + trueHeight;
 
 		if(!Futile.atlasManager.DoesContainAtlas(prefix))
 		{
-			FSoundAndDrawingUtils utils = new FSoundAndDrawingUtils();
-			Texture2D texture = utils.DrawWhiteSquareBox((int)(trueWidth*Futile.resourceScale),(int)(trueHeight*Futile.resourceScale));
-			Futile.atlasManager.LoadImage(prefix,texture);	
+			O537 utils = new O537();
+			Texture2D texture = utils.O563((int)(trueWidth*Futile.resourceScale),(int)(trueHeight*Futile.resourceScale));
+			Futile.atlasManager.LoadAtlasFromTexture(prefix,texture);	
 		}
 
-		CustomButton button = new CustomButton(prefix);
+		FButton button = new FButton(prefix);
 		button.AddLabel("HelveticaStroke",str,new Color(1f,1f,1f));
 		// The label is scaled so that its text fills 40% of the button height.
 		button.label.scale = (trueHeight / button.label.textRect.height) * 0.4f;
@@ -66,29 +66,29 @@ public class MainMenu : ButtonPanel
 		FSprite sprite = createBackground(width,height);
 		sprite.color = new UnityEngine.Color(0f,0.6f,0f);
 
-		ButtonColumn builder = new ButtonColumn(controller);
+		ButtonColumn builder = new ButtonColumn(gameController);
 
 		// The panel height is split into ninths. Each button is one ninth tall and seven ninths
 		// wide, and rows are 1.2 ninths apart.
 		float yi = height / 9.0f;
 		float elementWidth = yi * 7f;
 
-		CustomButton s1 = MakeButton("SINGLE PLAYER",elementWidth,yi);
+		FButton s1 = MakeButton("SINGLE PLAYER",elementWidth,yi);
 		s1.SetColors(new UnityEngine.Color(0f,0.5f,1f),new UnityEngine.Color(1f,1f,1f));
 		s1.SignalPress += SinglePlayer;
 		builder.AddChild(s1);
 
-		CustomButton s2 = MakeButton("YOU vs COMPUTER",elementWidth,yi);
+		FButton s2 = MakeButton("YOU vs COMPUTER",elementWidth,yi);
 		s2.SetColors(new UnityEngine.Color(0f,1f,0.5f),new UnityEngine.Color(1f,1f,1f));
 		s2.SignalPress += VersusComputer;
 		builder.AddChild(s2);
 
-		CustomButton s4 = MakeButton("PASS n PLAY",elementWidth,yi);
+		FButton s4 = MakeButton("PASS n PLAY",elementWidth,yi);
 		s4.SetColors(new UnityEngine.Color(0.5f,1f,1f),new UnityEngine.Color(1f,1f,1f));
 		s4.SignalPress += VersusFriend;
 		builder.AddChild(s4);
 
-		CustomButton s5 = MakeButton("WORLD WIDE MULTIPLAYER",elementWidth,yi);
+		FButton s5 = MakeButton("WORLD WIDE MULTIPLAYER",elementWidth,yi);
 		s5.SetColors(new UnityEngine.Color(1f,0f,0.5f),new UnityEngine.Color(1f,1f,1f));
 		s5.SignalPress += VersusOtherGuys;
 		builder.AddChild(s5);
@@ -127,55 +127,55 @@ public class MainMenu : ButtonPanel
 		x = width / 2.0f;
 		y = height / 2.0f;
 		CreateTheButtons(width,height);
-		this.offscreen = false;
+		this.isActive = false;
 	}
 	
 	public void CallbackTimer()
 	{
-		ClosePanel();
-		Sfx.PlayCloseSound();
+		hidePopup();
+		YatzySoundSpiderMan.playCloseSound();
 	}
 	
-	public void SinglePlayer(CustomButton sender)
+	public void SinglePlayer(FButton sender)
 	{
 		UnityEngine.Debug.Log("SINGLE PLAYER");
 
 		// The mode is chosen before the panel closes, so the pre-game loop starts the new game.
-		controller.preGame.SelectSinglePlayer();
+		gameController.flowMan.SelectSinglePlayer();
 		CallbackTimer();
 	}
 	
-	public void VersusComputer(CustomButton sender)
+	public void VersusComputer(FButton sender)
 	{
 		UnityEngine.Debug.Log("YOU VS COMPUTER");
 
-		controller.positive.DisplayNiceMessage("COMING SOON!","WE ARE WORKING AROUND THE CLOCK TO GET YOU NEW FEATURES!\n" +
+		gameController.confirmView.showMessage("COMING SOON!","WE ARE WORKING AROUND THE CLOCK TO GET YOU NEW FEATURES!\n" +
 		                                                       "STAY TUNED!\nTHANK YOU!\n   -Toby");
 	}
 	
-	public void VersusFriend(CustomButton sender)
+	public void VersusFriend(FButton sender)
 	{
 		UnityEngine.Debug.Log("PASS n PLAY");
-		controller.positive.DisplayNiceMessage("COMING SOON!","WE ARE WORKING AROUND THE CLOCK TO GET YOU NEW FEATURES!\n" +
+		gameController.confirmView.showMessage("COMING SOON!","WE ARE WORKING AROUND THE CLOCK TO GET YOU NEW FEATURES!\n" +
 		                                                       "STAY TUNED!\nTHANK YOU!\n   -Toby");
 	}
 	
-	public void VersusOtherGuys(CustomButton sender)
+	public void VersusOtherGuys(FButton sender)
 	{
 		UnityEngine.Debug.Log("NETWORK GAME");
 
-		controller.positive.DisplayNiceMessage("COMING SOON!","WE ARE WORKING AROUND THE CLOCK TO GET YOU NEW FEATURES!\n" +
+		gameController.confirmView.showMessage("COMING SOON!","WE ARE WORKING AROUND THE CLOCK TO GET YOU NEW FEATURES!\n" +
 		                                                       "STAY TUNED!\nTHANK YOU!\n   -Toby");
 	}
 	
-	public void BackToMenu(CustomButton sender)
+	public void BackToMenu(FButton sender)
 	{
-		Sfx.PlayCloseSound();
-		ClosePanel();
-		controller.titleScreen.Show();
+		YatzySoundSpiderMan.playCloseSound();
+		hidePopup();
+		gameController.titleView.showPopup();
 	}
 
-	public void CloseMe(CustomButton sender)
+	public void CloseMe(FButton sender)
 	{
 		CallbackTimer();
 	}

@@ -35,17 +35,17 @@ public class O537
 		if(thickness>shortSide/4)thickness=shortSide/4;
  
 
-		 O518 f=new O518(width,height);
+		 IntRect f=new IntRect(width,height);
 		 O1106 g=new O1106(width,height);
 
 		 // The half-transparent grey base is drawn two pixels larger in O1145 than the inner
 		 // layers, so it shows as a soft outer edge.
 		 g.O1112(128,128,128,128);
 		 g.O1145(thickness+2);
-		 f.O527(2);
-		 // The inner layer takes its size and offset from f after each O527 step, so the later
-		 // O527 call shifts where the next layer lands.
-		 O1106 h = new O1106(f.O519,f.O520);
+		 f.Inset(2);
+		 // The inner layer takes its size and offset from f after each Inset step, so the later
+		 // Inset call shifts where the next layer lands.
+		 O1106 h = new O1106(f.width,f.height);
 
 
 		  
@@ -57,9 +57,9 @@ public class O537
 		 
 		 // Called a second time so the grey-shaded layer sits inside the white one and leaves a
 		 // white rim.
-		 f.O527(2);
+		 f.Inset(2);
 
-		 O1106 i = new O1106(f.O519,f.O520);
+		 O1106 i = new O1106(f.width,f.height);
 		 i.O1132(200,200,200,255,120,128,128,255);
 		 i.O1145(thickness);
 		 g.O1128(i,f.x,f.y);
@@ -732,15 +732,15 @@ public Texture2D O569(int width, int height)
 
 
 		int delta = 4;
-		O518 f1 = new O518(width,height);
-		// The corner value is 5% through O518.O525 and overrides the starting 4.
-		delta = f1.O525(0.05f);
+		IntRect f1 = new IntRect(width,height);
+		// The corner value is 5% through IntRect.ScaledMaxSide and overrides the starting 4.
+		delta = f1.ScaledMaxSide(0.05f);
 
 		f.O1112(128,128,128,128);
 		f.O1145(delta);
 
-		f1.O527(1);
-		O1106 f12 = new O1106(f1.O519,f1.O520);
+		f1.Inset(1);
+		O1106 f12 = new O1106(f1.width,f1.height);
 		f12.O1132(0,100,0,255,0,64  ,0,255);
 		f12.O1145(delta);
 		f.O1128(f12,f1.x,f1.y);
@@ -760,24 +760,24 @@ public Texture2D O569(int width, int height)
 
 
 	int delta = 4;
-		O518 f1 = new O518(width,height);
-		delta = f1.O525(0.05f);
+		IntRect f1 = new IntRect(width,height);
+		delta = f1.ScaledMaxSide(0.05f);
 
 		f.O1112(48,24,32,255);
 		f.O1145(delta);
 
 
-		f1.O527(4);
-		O1106 f2 = new O1106(f1.O519,f1.O520);
+		f1.Inset(4);
+		O1106 f2 = new O1106(f1.width,f1.height);
 		f2.O1132(100,0,80  ,255,    100,0,80  ,255);
 		f2.O1145(delta);
 		f.O1128(f2,f1.x,f1.y);
 
 
 
-		f1.O527(1);
+		f1.Inset(1);
 		// Half-height highlight placed over the top of the inner panel.
-		O1106 f7 = new O1106(f1.O519,f1.O520/2);
+		O1106 f7 = new O1106(f1.width,f1.height/2);
 		f7.O1132(255,200,220  ,255,    120,0,80  ,255);
 		f7.O1145(delta);
 		f.O1128(f7,f1.x,f1.y);
@@ -797,23 +797,23 @@ public Texture2D O569(int width, int height)
 
 
 		int delta = 4;
-		O518 f1 = new O518(width,height);
-		delta = f1.O525(0.05f);
+		IntRect f1 = new IntRect(width,height);
+		delta = f1.ScaledMaxSide(0.05f);
 		
 		f.O1112(48,24,32,255);
 		f.O1145(delta);
 		
 		
-		f1.O527(4);
-		O1106 f2 = new O1106(f1.O519,f1.O520);
+		f1.Inset(4);
+		O1106 f2 = new O1106(f1.width,f1.height);
 		f2.O1132(100,0,80  ,255,    100,0,80  ,255);
 		f2.O1145(delta);
 		f.O1128(f2,f1.x,f1.y);
 		
 		
 		
-		f1.O527(1);
-		O1106 f7 = new O1106(f1.O519,f1.O520/2);
+		f1.Inset(1);
+		O1106 f7 = new O1106(f1.width,f1.height/2);
 		f7.O1132(255,200,220  ,255,    120,0,80  ,255);
 		f7.O1145(delta);
 		f.O1128(f7,f1.x,f1.y);
@@ -834,23 +834,23 @@ public Texture2D O569(int width, int height)
 
 
 		int delta = 4;
-		O518 f1 = new O518(width,height);
-		delta = f1.O525(0.05f);
+		IntRect f1 = new IntRect(width,height);
+		delta = f1.ScaledMaxSide(0.05f);
 		
 		f.O1112(255,255,255,255);
 		f.O1145(delta);
 		
 		
-		f1.O527(4);
-		O1106 f2 = new O1106(f1.O519,f1.O520);
+		f1.Inset(4);
+		O1106 f2 = new O1106(f1.width,f1.height);
 		f2.O1132(100,0,80  ,255,    100,0,80  ,255);
 		f2.O1145(delta);
 		f.O1128(f2,f1.x,f1.y);
 		
 		
 		
-		f1.O527(1);
-		O1106 f7 = new O1106(f1.O519,f1.O520/2);
+		f1.Inset(1);
+		O1106 f7 = new O1106(f1.width,f1.height/2);
 		f7.O1132(255,200,220  ,255,    120,0,80  ,255);
 		f7.O1145(delta);
 		f.O1128(f7,f1.x,f1.y);
@@ -870,15 +870,15 @@ public Texture2D O569(int width, int height)
 
 
 		int delta = 4;
-		O518 f1 = new O518(width,height);
-		delta = f1.O525(0.05f);
+		IntRect f1 = new IntRect(width,height);
+		delta = f1.ScaledMaxSide(0.05f);
 		
 		f.O1112(0,0,0,255);
 		f.O1145(delta);
 		
 		
-		f1.O527(8);
-		O1106 f2 = new O1106(f1.O519,f1.O520);
+		f1.Inset(8);
+		O1106 f2 = new O1106(f1.width,f1.height);
 		f2.O1132(16,16,16  ,255,    16,16,16  ,255);
 		f2.O1145(delta);
 		f.O1128(f2,f1.x,f1.y);
@@ -897,15 +897,15 @@ public Texture2D O569(int width, int height)
 
 
 		int delta = 4;
-		O518 f1 = new O518(width,height);
-		delta = f1.O525(0.05f);
+		IntRect f1 = new IntRect(width,height);
+		delta = f1.ScaledMaxSide(0.05f);
 		
 		f.O1112(255,0,0,255);
 		f.O1145(delta);
 		
 		
-		f1.O527(8);
-		O1106 f2 = new O1106(f1.O519,f1.O520);
+		f1.Inset(8);
+		O1106 f2 = new O1106(f1.width,f1.height);
 		f2.O1132(16,16,16  ,255,    16,16,16  ,255);
 		f2.O1145(delta);
 		f.O1128(f2,f1.x,f1.y);
@@ -999,7 +999,7 @@ public Texture2D O569(int width, int height)
 	
 		O1106 f=new O1106(width,height);
 
-		O518 f1=new O518(width,height);
+		IntRect f1=new IntRect(width,height);
 	
 	
 	
@@ -1007,8 +1007,8 @@ public Texture2D O569(int width, int height)
 		f.O1145(thickness);
 	
 	
-		f1.O527(delta);
-		O1106 f2 = new O1106(f1.O519,f1.O520);
+		f1.Inset(delta);
+		O1106 f2 = new O1106(f1.width,f1.height);
 		f2.O1132(150,200,0,255,
 		          100,100,0  ,255);
 
@@ -1017,9 +1017,9 @@ public Texture2D O569(int width, int height)
 
 
 
-		f1.O527(delta);
+		f1.Inset(delta);
 
-		O1106 f3 = new O1106(f1.O519,f1.O520);
+		O1106 f3 = new O1106(f1.width,f1.height);
 		
 		f3.O1132(0,32,0,255,
 		         64,128,64  ,255);

@@ -1,10 +1,10 @@
 using UnityEngine;
 
-public class O644 : O714
+public class O644 : YatzyPopupView
 {
 
 
-	public O644(O100 k) : base(k)
+	public O644(YatzyGameControllerFull k) : base(k)
 	{
 		
 	}
@@ -14,7 +14,7 @@ public class O644 : O714
 		
 		float ll=y;
 		// The menu is moved below the screen and then tweened back to where it was.
-		y = -Futile.screen.O1605/2;
+		y = -Futile.screen.pixelHeight/2;
 
 		
 		TweenConfig p=new TweenConfig();
@@ -28,10 +28,10 @@ public class O644 : O714
 	public void O647()
 	{
 		
-		// The tween runs before O730 is called.
+		// The tween runs before showPopup is called.
 		O646();
 		
-		O730();
+		showPopup();
 	}
 	
 	
@@ -55,16 +55,16 @@ public class O644 : O714
 		x = width/2;
 		y = height/2;
 		 
-		O1955 s=createBackground (width,height);
+		FSprite s=createBackground (width,height);
 
-		s.O1970 = new Color (.0f,.6f,.0f );
+		s.color = new Color (.0f,.6f,.0f );
 		
 
 		float delta34 =h*.1f;
 		
  string s4 = O648();
 		
-		O1782 tf2 = new O1782 ("HelveticaStroke","M");
+		FLabel tf2 = new FLabel ("HelveticaStroke","M");
 		float vf = 32;
 
 
@@ -72,10 +72,10 @@ public class O644 : O714
 		float jk =height/vf;
 
 
-		tf2.scale =( jk/tf2.O1804.height);
+		tf2.scale =( jk/tf2.textRect.height);
 
 		// Top-left anchor, so the text begins at the panel's top-left corner.
-		tf2.O1823 (0,1);
+		tf2.SetAnchor (0,1);
 		tf2.x = -(width/2)    ;
 		tf2.y = height/2;
 		 
@@ -83,10 +83,10 @@ public class O644 : O714
 
 		 AddChild(tf2);
 		
-		tf2.O1800 = s4;
+		tf2.text = s4;
 		
 		
-		O2039 eee2 = O508.O509("CLOSE",delta34,.6f);
+		FButton eee2 = ButtonFactory.CreateImageButton("CLOSE",delta34,.6f);
 		eee2.x = 0;
 		eee2.y = -h/2+delta34;
 		 
@@ -95,16 +95,16 @@ public class O644 : O714
 
 		
 		// Set last so it overrides whatever the base createView set.
-		O716 = false;
+		isActive = false;
 		
 	}
 	
-	public void O651(O2039 button)
+	public void O651(FButton button)
 	{
 
-		O731();
+		hidePopup();
 		
-		O1073.O1094();
+		YatzySoundSpiderMan.playCloseSound();
 		
 	}
 	

@@ -3,7 +3,7 @@ using UnityEngine;
 
 public class O653
 {
-    public O1955 O654;
+    public FSprite O654;
     public Vector2 O655;
     public float O656;
     public float O657 = 5f;
@@ -18,7 +18,7 @@ public class O653
  
     private void Hide()
     {
-        this.O654.O1854 = false;
+        this.O654.isVisible = false;
     }
     private void FadeOut()
     {
@@ -39,18 +39,18 @@ public class O653
     }
     public void O661()
     {
-        this.O654.O1854 = false;
+        this.O654.isVisible = false;
     }
     public void O662()
     {
-        this.O654.O1854 = false;
+        this.O654.isVisible = false;
         this.O654.x = this.O655.x;
         this.O654.y = this.O655.y;
         // Starts at 1.5 times the resting scale and bounces back to O656 within 0.2 seconds, then
         // fades out.
         this.O654.scale = this.O656 * 1.5f;
         this.O654.alpha = 1f;
-        this.O654.O1854 = true;
+        this.O654.isVisible = true;
         TweenConfig tweenConfig = new TweenConfig();
         tweenConfig.floatProp("scale", this.O656, false);
         tweenConfig.setEaseType(EaseType.BounceIn);

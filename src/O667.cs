@@ -23,7 +23,7 @@ public class O667  {
 	public static string O671() {
 		if(cachedIdDigest==null)
 		{
-			cachedIdDigest= O1011.O1046(SystemInfo.deviceUniqueIdentifier);
+			cachedIdDigest= Futilities.getDigest(SystemInfo.deviceUniqueIdentifier);
 
 		}
 		return  cachedIdDigest;
@@ -35,7 +35,7 @@ public class O667  {
 		if(cachedIdHash==-1) 
 		{
 			
-			cachedIdHash = O1011.O1044(SystemInfo.deviceUniqueIdentifier);
+			cachedIdHash = Futilities.getHash(SystemInfo.deviceUniqueIdentifier);
 			
 		}
 		return cachedIdHash;

@@ -70,7 +70,7 @@ public class O673
 		if (Application.isWebPlayer == true)
 			return;
 		
-		O1011.O1027(O678, O674);
+		Futilities.saveDictionary(O678, O674);
 	}
 	
 	
@@ -82,7 +82,7 @@ public class O673
 			return;
 		
 		
-		if( !O1011.O1030(fileName))
+		if( !Futilities.fileExists(fileName))
 		{
 			// With no saved file, the current defaults are written out at once.
 			O690();
@@ -91,7 +91,7 @@ public class O673
 		
 		// Values loaded from the file are merged with the defaults already set, so keys the file
 		// lacks keep their defaults.
-		O678 = O1011.O1041(O678, fileName);
+		O678 = Futilities.loadDictionary(O678, fileName);
 	}
 	
 	
@@ -118,7 +118,7 @@ public class O673
 	{
 
 		O677 = name;
-		O674 = O1011.O1032(fileName);
+		O674 = Futilities.getFilePath(fileName);
 		
 		Debug.Log("FILENAME = " + O674);
 		
@@ -152,11 +152,11 @@ public class O673
 				{
 					string response = remoteLoader.O1105();
 					
-					Dictionary<string, object> remoteValues = O1011.O1037(response);
+					Dictionary<string, object> remoteValues = Futilities.parseDictionary(response);
 					
 					// Remote values are merged and saved locally right away, so they last across
 					// restarts.
-					O678 = O1011.O1034(O678,remoteValues);
+					O678 = Futilities.mergeDictionaries(O678,remoteValues);
 					
 					O690();
 				}

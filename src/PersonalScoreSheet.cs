@@ -1,8 +1,8 @@
 using UnityEngine;
 
-public class PersonalScoreSheet : GoParent
+public class PersonalScoreSheet : FContainer
 {
-	GameController controller;
+	YatzyGameControllerFull controller;
 
 	FSprite playerName;
 	FSprite rollLabel;
@@ -10,7 +10,7 @@ public class PersonalScoreSheet : GoParent
 	FSprite roundNumber;
 	FSprite lastRound;
 
-	public PersonalScoreSheet(GameController theController)
+	public PersonalScoreSheet(YatzyGameControllerFull theController)
 	{
 		controller = theController;
 	}
@@ -55,8 +55,8 @@ public class PersonalScoreSheet : GoParent
 
 		// The sheet re-adds itself to the content on every call and tweens in; TweenItOut only
 		// removes it.
-		controller.myContent.AddChild(this);
-		GameUtils.InstantiateTween(this,1f);
+		controller.container.AddChild(this);
+		Futilities.InstantiateTween(this,1f);
 	}
 	
 	public void TweenItOut()

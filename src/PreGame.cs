@@ -4,11 +4,11 @@
 /// </summary>
 public class PreGame
 {
-	private GameController controller;
+	private YatzyGameControllerFull controller;
 	public double currentTime;
 	public int gameLogic;
 
-	public PreGame (GameController theController)
+	public PreGame (YatzyGameControllerFull theController)
 	{
 		controller = theController;
 		// Lower codes outside 10000 to 11200 start and end the flow; 500 shows the menu.
@@ -18,44 +18,44 @@ public class PreGame
 	public void MustChangeGameLogic(int game)
 	{
 		gameLogic = game;
-		currentTime = GameUtils.GetTime();
+		currentTime = Futilities.getTimeSeconds();
 	}
 
 	public void SelectSinglePlayer()
 	{
-		controller.rules.PlayerMode(1);
+		controller.players.setupPlayers(1);
 		MustChangeGameLogic(10000);
 	}
 
 	public void SelectVersusAI()
 	{
-		controller.rules.PlayerMode(2);
-		controller.rules.SetupControlTypes();
+		controller.players.setupPlayers(2);
+		controller.players.setComputerOpponent();
 		MustChangeGameLogic(10000);
 	}
 
 	public void SelectVersusOtherHuman()
 	{
-		controller.rules.PlayerMode(2);
+		controller.players.setupPlayers(2);
 		MustChangeGameLogic(10000);
 	}
 
 	public void SelectWorldGame()
 	{
-		controller.rules.PlayerMode(2);
+		controller.players.setupPlayers(2);
 		MustChangeGameLogic(10000);
 	}
 
 	public void UpdateGameLogic()
 	{
-		double milis = (GameUtils.GetTime() - currentTime);
+		double milis = (Futilities.getTimeSeconds() - currentTime);
 
 		if(gameLogic == 500)
 		{
-			controller.mainMenu.TweenItIn();
-			if(controller.saveData.FileCanOpen())
+			controller.titleView.TweenItIn();
+			if(Futilities.fileExists(Futilities.getFilePath("gift.txt")))
 			{
-				controller.positive.DisplayNiceMessage("FREE GIFT!","YOUR FREE GIFT\nIS READY!\n\nLOOK IN OPTIONS!");
+				controller.confirmView.showMessage("FREE GIFT!","YOUR FREE GIFT\nIS READY!\n\nLOOK IN OPTIONS!");
 			}
 			MustChangeGameLogic(0);
 		}
@@ -63,11 +63,11 @@ public class PreGame
 		// cup sets 10410.
 		if(gameLogic == 10000)
 		{
-			controller.cup.SetOkayFlag(false);
-			controller.rules.InitScoreSheet();
-			controller.soupMan.isOk = false;
-			controller.soupMan.HideIt();
-			Sfx.PlaySound("snd_cash");
+			controller.diceCup.SetOkayFlag(false);
+			controller.players.reset();
+			controller.scoreCard.canSelect = false;
+			controller.scoreCard.MoveOffscreen();
+			YatzySoundSpiderMan.playSound("snd_cash");
 			MustChangeGameLogic(10100);
 			return;
 		}
@@ -78,23 +78,23 @@ public class PreGame
 		}
 		if(gameLogic == 10200)
 		{
-			controller.cup.SetOkayFlag(false);
-			int p = controller.rules.currentPlayer;
-			int r = controller.rules.currentRound;
-			controller.soupMan.CreateRoundLabel(p,r);
+			controller.diceCup.SetOkayFlag(false);
+			int p = controller.players.currPlayer;
+			int r = controller.players.currRound;
+			controller.scoreCard.StartTurn(p,r);
 			MustChangeGameLogic(10300);
 			return;
 		}
 		if(gameLogic == 10300)
 		{
-			int r = controller.rules.currentRollNumber;
-			controller.soupMan.SetRollNoMore(r);
-			controller.cup.SetOkayFlag(true);
-			controller.dice.ResetRound();
-			controller.soupMan.isOk = false;
-			int l = controller.rules.currentPlayer;
-			int i = controller.rules.currentRound;
-			controller.canvas.SetScoreSheet(l,i);
+			int r = controller.players.currRoll;
+			controller.scoreCard.SetRightNumber(r);
+			controller.diceCup.SetOkayFlag(true);
+			controller.hudBoxes.resetManual();
+			controller.scoreCard.canSelect = false;
+			int l = controller.players.currPlayer;
+			int i = controller.players.currRound;
+			controller.rollButton.SetScoreSheet(l,i);
 			MustChangeGameLogic(10400);
 			return;
 		}
@@ -106,19 +106,19 @@ public class PreGame
 		{
 			// 10410 to 10470 run one roll: the dice fly up, 0.4 s pass, they fly down, 0.6 s pass,
 			// then results are read.
-			controller.canvas.TweenItOut();
-			controller.dice.FlyUp();
-			controller.cup.ShakerLock();
+			controller.rollButton.TweenItOut();
+			controller.hudBoxes.cleanCurrRoll();
+			controller.diceCup.ShakerLock();
 
-			Sfx.PlaySound("snd_shake");
-			controller.soupMan.isOk = false;
-			int i = controller.rules.currentRollNumber;
-			controller.soupMan.SetRollNoMore(i);
-			controller.rules.currentRollNumber++;
+			YatzySoundSpiderMan.playSound("snd_shake");
+			controller.scoreCard.canSelect = false;
+			int i = controller.players.currRoll;
+			controller.scoreCard.SetRightNumber(i);
+			controller.players.currRoll++;
 			// On the last allowed roll the yatzy button is hidden.
-			if(i >= controller.rules.rollCount - 1)
+			if(i >= controller.players.maxRolls - 1)
 			{
-				controller.yatzyButton.Hide();
+				controller.lastRollMarker.show();
 			}
 			MustChangeGameLogic(10420);
 			return;
@@ -134,8 +134,8 @@ public class PreGame
 		}
 		if(gameLogic == 10450)
 		{
-			controller.cup.SetOkayFlag(false);
-			controller.dice.FlyDown(5);
+			controller.diceCup.SetOkayFlag(false);
+			controller.hudBoxes.rollDice(5);
 			MustChangeGameLogic(10460);
 			return;
 		}
@@ -150,23 +150,23 @@ public class PreGame
 		}
 		if(gameLogic == 10470)
 		{
-			int[] arr = controller.dice.ArrayOfStarts();
-			controller.soupMan.SetDice(arr);
-			int i = controller.rules.currentRollNumber;
+			int[] arr = controller.hudBoxes.getScoreArray();
+			controller.scoreCard.ShowScores(arr);
+			int i = controller.players.currRoll;
 			// The cup is re-enabled only while rolls remain.
-			if(i < controller.rules.rollCount)
+			if(i < controller.players.maxRolls)
 			{
-				controller.cup.SetOkayFlag(true);
+				controller.diceCup.SetOkayFlag(true);
 			}
 			else
 			{
-				controller.cup.SetOkayFlag(false);
+				controller.diceCup.SetOkayFlag(false);
 			}
-			controller.soupMan.isOk = true;
+			controller.scoreCard.canSelect = true;
 			// If every die is locked, scoring is triggered automatically.
-			if(controller.dice.IsLocked())
+			if(controller.hudBoxes.isYatzy())
 			{
-				controller.difference.TryToOnlyFire();
+				controller.scoreFloats.Show();
 			}
 			
 			MustChangeGameLogic(10480);
@@ -203,8 +203,8 @@ public class PreGame
 		// After scoring, a new round begins or play goes on in the same round.
 		if(gameLogic == 10700)
 		{
-			controller.cup.SetOkayFlag(false);
-			bool isRoundComplete = controller.rules.IsRoundComplete();
+			controller.diceCup.SetOkayFlag(false);
+			bool isRoundComplete = controller.players.nextPlayer();
 			if(isRoundComplete == true)
 			{
 				MustChangeGameLogic(10800);
@@ -215,7 +215,7 @@ public class PreGame
 		}
 		if(gameLogic == 10800)
 		{
-			bool hnw = controller.rules.IfLastRoundStartLastRound();
+			bool hnw = controller.players.nextRound();
 			if(hnw == true)
 			{
 				MustChangeGameLogic(11000);
@@ -227,10 +227,10 @@ public class PreGame
 		// Falls through with state 0; 11100 and 11200 are entered only from outside.
 		if(gameLogic == 11000)
 		{
-			int f = controller.rules.GetPlayerScore().GetScore();
-			controller.highscore.SetScore(f);
-			ServerLink.SendPost("GAME_OVER&type=solo&score=" + f);
-			controller.fade.MakeBlackAndAlpha();
+			int f = controller.players.getCurrPlayer().GetScore();
+			controller.highScores.addHighScore(f);
+			YatzyTracker.logEvent("GAME_OVER&type=solo&score=" + f);
+			controller.overlay.MakeBlackAndAlpha();
 			MustChangeGameLogic(0);
 		}
 		if(gameLogic == 11100 && milis > 10d)
@@ -240,10 +240,10 @@ public class PreGame
 		}
 		if(gameLogic == 11200)
 		{
-			controller.finalScreen.RealScore();
-			controller.foundationController.ShowMask();
+			controller.statsMenu.show();
+			controller.highScoreView.showScores();
 			MustChangeGameLogic(0);
-			controller.fade.MakeClearAndAlpha();
+			controller.overlay.MakeClearAndAlpha();
 		}
 	}
 }

@@ -4,9 +4,9 @@ using UnityEngine;
 /// <summary>
 /// The shaker cup: it wobbles while ok is set and glows while rolling is allowed.
 /// </summary>
-public class RotateTheCup : GoParent
+public class RotateTheCup : FContainer
 {
-	private GameController controller;
+	private YatzyGameControllerFull controller;
 	bool ok = false;
 	bool glowing = false;
 	double someValue;
@@ -23,7 +23,7 @@ public class RotateTheCup : GoParent
 	float pulseMax;
 	bool youMayCheck = true;
 
-	public RotateTheCup(GameController theController)
+	public RotateTheCup(YatzyGameControllerFull theController)
 	{
 		rotation1 = 0f;
 		glowRotation2 = 10f;
@@ -93,11 +93,11 @@ public class RotateTheCup : GoParent
 		cupSprite.rotation = -30f;
 		AddChild(cupSprite);
 
-		CustomButton touchArea = new CustomButton("purple");
+		FButton touchArea = new FButton("purple");
 		touchArea.x = 0f;
 		touchArea.y = 0f;
-		touchArea.background.width = cupSprite.width;
-		touchArea.background.height = cupSprite.height;
+		touchArea.sprite.width = cupSprite.width;
+		touchArea.sprite.height = cupSprite.height;
 		touchArea.SignalPress += TheCupTouched;
 		touchArea.alpha = 0f;
 		AddChild(touchArea);
@@ -107,20 +107,20 @@ public class RotateTheCup : GoParent
 	/// The checks run in order: roll limit, then all dice locked, then the disabled flag, so the
 	/// player sees why no roll happens.
 	/// </summary>
-	public void TheCupTouched(CustomButton button)
+	public void TheCupTouched(FButton button)
 	{
-		if(controller.rules.currentRollNumber >= controller.rules.rollCount)
+		if(controller.players.currRoll >= controller.players.maxRolls)
 		{
 			UnityEngine.Debug.Log("NO MORE ROLLS!");
-			Sfx.PlayErrorSound();
-			controller.positive.DisplayNiceMessage("NO MORE ROLLS","NO MORE ROLLS THIS ROUND\nYOU ONLY GET 3 ROLLS PER ROUND\nCHOOSE A SCORE SLOT");
+			YatzySoundSpiderMan.playErrorSound();
+			controller.confirmView.showMessage("NO MORE ROLLS","NO MORE ROLLS THIS ROUND\nYOU ONLY GET 3 ROLLS PER ROUND\nCHOOSE A SCORE SLOT");
 			return;
 		}
-		if(controller.dice.CountLocked() == 5)
+		if(controller.hudBoxes.getNumScored() == 5)
 		{
 			UnityEngine.Debug.Log("NO DICE TO THROW!");
-			Sfx.PlayErrorSound();
-			controller.positive.DisplayNiceMessage("NO DICE TO THROW","ALL DICE ARE IN THE RACK\nPLACE UNWANTED DICE ON THE FLOOR");
+			YatzySoundSpiderMan.playErrorSound();
+			controller.confirmView.showMessage("NO DICE TO THROW","ALL DICE ARE IN THE RACK\nPLACE UNWANTED DICE ON THE FLOOR");
 			return;
 		}
 		if(youMayCheck == false)
@@ -128,8 +128,8 @@ public class RotateTheCup : GoParent
 			UnityEngine.Debug.Log("SHAKER CUP : TOUCH IS DISABLED!");
 			return;
 		}
-		controller.soupMan.StartShaking();
-		controller.preGame.MustChangeGameLogic(10410);
+		controller.scoreCard.RefreshScores();
+		controller.flowMan.MustChangeGameLogic(10410);
 	}
 	
 	public void PulseShit()
@@ -153,7 +153,7 @@ public class RotateTheCup : GoParent
 		
 		// The glow is suppressed whenever all five dice are locked, whatever the glowing flag
 		// says.
-		if(controller.dice.CountLocked() == 5)
+		if(controller.hudBoxes.getNumScored() == 5)
 		{
 			twobbon = false;
 		}

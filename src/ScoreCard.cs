@@ -5,19 +5,19 @@ using UnityEngine;
 /// Score sheet that slides in from the left each turn. Rows 0-12 are the scoring categories in
 /// sheet order; row 13 is the upper-section bonus, built seventh but appended last.
 /// </summary>
-public class ScoreCard : O1709
+public class ScoreCard : FContainer
 {
-	private O100 game;
+	private YatzyGameControllerFull game;
 
-	public List<O418> rows = new List<O418>();
+	public List<ScoreRowButton> rows = new List<ScoreRowButton>();
 
-	private O1782 totalLabel;
+	private FLabel totalLabel;
 
-	private O1782 leftNumberLabel;
+	private FLabel leftNumberLabel;
 
-	private O1782 rightNumberLabel;
+	private FLabel rightNumberLabel;
 
-	private O1955 playerSprite;
+	private FSprite playerSprite;
 
 	private float boardWidth;
 
@@ -27,11 +27,11 @@ public class ScoreCard : O1709
 
 	public bool canSelect = true;
 
-	public O380 scorePopup;
+	public ScoreConfirmButton scorePopup;
 
-	public O2039 dismissButton;
+	public FButton dismissButton;
 
-	public ScoreCard(O100 theGame)
+	public ScoreCard(YatzyGameControllerFull theGame)
 	{
 		game = theGame;
 	}
@@ -40,17 +40,17 @@ public class ScoreCard : O1709
 	{
 		// Index is zero-based; the label shows it one-based, so 0 displays "1".
 		index++;
-		rightNumberLabel.O1800 = string.Empty + index;
+		rightNumberLabel.text = string.Empty + index;
 	}
 
 	public void UpdateRows()
 	{
-		using (List<O418>.Enumerator enumerator = rows.GetEnumerator())
+		using (List<ScoreRowButton>.Enumerator enumerator = rows.GetEnumerator())
 		{
 			while (enumerator.MoveNext())
 			{
-				O418 current = enumerator.Current;
-				current.O437();
+				ScoreRowButton current = enumerator.Current;
+				current.Release();
 			}
 		}
 	}
@@ -67,14 +67,14 @@ public class ScoreCard : O1709
 		// Reset before sliding so every turn animates from the same start position.
 		MoveOffscreen();
 		playerIndex++;
-		playerSprite.O1754("player" + playerIndex);
+		playerSprite.SetElementByName("player" + playerIndex);
 		roundIndex++;
-		leftNumberLabel.O1800 = string.Empty + roundIndex;
+		leftNumberLabel.text = string.Empty + roundIndex;
 		// Only the 13 category rows are reset; the bonus row at index 13 is left alone.
 		for (int i = 0; i < 13; i++)
 		{
-			O418 row = rows[i];
-			row.O434();
+			ScoreRowButton row = rows[i];
+			row.ShowCrossed();
 		}
 
 		RefreshScores();
@@ -108,19 +108,19 @@ public class ScoreCard : O1709
 
 			sum += score;
 		}
-		O418 bonusRow = rows[13];
+		ScoreRowButton bonusRow = rows[13];
 		// Below 63 the row shows the running upper sum; at 63 or more it stores and shows the
 		// 35-point bonus, e.g. 3×(1..6) = 63 earns it.
 		if (sum < 63)
 		{
-			bonusRow.O441(sum);
-			bonusRow.O439(false);
+			bonusRow.SetScore(sum);
+			bonusRow.SetHighlight(false);
 		}
 		else
 		{
-			game.O124.O173().O319(13, 35);
-			bonusRow.O441(35);
-			bonusRow.O439(true);
+			game.players.getCurrPlayer().SetRoll(13, 35);
+			bonusRow.SetScore(35);
+			bonusRow.SetHighlight(true);
 		}
 	}
 
@@ -138,16 +138,16 @@ public class ScoreCard : O1709
 
 	public void ShowScores(int[] potentialScores)
 	{
-		int[] savedScores = game.O124.O173().O317;
+		int[] savedScores = game.players.getCurrPlayer().array;
 		for (int i = 0; i < 13; i++)
 		{
-			O418 row = rows[i];
-			row.O434();
+			ScoreRowButton row = rows[i];
+			row.ShowCrossed();
 		}
 
 		for (int j = 0; j < 13; j++)
 		{
-			O418 row2 = rows[j];
+			ScoreRowButton row2 = rows[j];
 			int score = potentialScores[j];
 			bool hasPoints = false;
 			if (score > 0)
@@ -159,38 +159,38 @@ public class ScoreCard : O1709
 			if (savedScores[j] != -1)
 			{
 				score = savedScores[j];
-				row2.O426 = true;
+				row2.used = true;
 			}
 			else
 			{
-				row2.O426 = false;
+				row2.used = false;
 			}
-			row2.O441(score);
-			if (!row2.O426 && hasPoints)
+			row2.SetScore(score);
+			if (!row2.used && hasPoints)
 			{
-				row2.O438();
+				row2.Bounce();
 			}
 		}
 		// Runs after the rows so the bonus is stored before the total is read.
 		UpdateBonus(savedScores);
-		int total = game.O124.O173().O322();
-		totalLabel.O1800 = string.Empty + total;
+		int total = game.players.getCurrPlayer().GetScore();
+		totalLabel.text = string.Empty + total;
 	}
 
 	public void CommitScore(int category)
 	{
-		O418 row = rows[category];
+		ScoreRowButton row = rows[category];
 		// Stores the score currently shown on the row, i.e. the potential value from the last
 		// ShowScores call.
-		game.O124.O173().O319(category, row.O424);
-		if (game.O121.O75())
+		game.players.getCurrPlayer().SetRoll(category, row.score);
+		if (game.hudBoxes.isYatzy())
 		{
-			game.O124.O173().O318++;
+			game.players.getCurrPlayer().yatzyCount++;
 		}
 		RefreshScores();
-		O1073.O1087("snd_cash");
-		game.O126.O92(category);
-		game.O122.O345(10650);
+		YatzySoundSpiderMan.playSound("snd_cash");
+		game.categoryLabel.showCategory(category);
+		game.flowMan.MustChangeGameLogic(10650);
 	}
 
 	public void ShowCategoryInfo(int category)
@@ -200,9 +200,9 @@ public class ScoreCard : O1709
 		{
 			return;
 		}
-		O1073.O1087("snd_button");
-		O418 row = rows[category];
-		int points = row.O424;
+		YatzySoundSpiderMan.playSound("snd_button");
+		ScoreRowButton row = rows[category];
+		int points = row.score;
 		string pointsText = string.Concat(
 			new object[]
 			{
@@ -232,7 +232,7 @@ public class ScoreCard : O1709
 			"Chance",
 			"Yatzy"
 		};
-		scorePopup.O398(category, categoryNames[category], pointsText);
+		scorePopup.HoldMouseScore(category, categoryNames[category], pointsText);
 	}
 
 	public void Build(float width, float height, float topMargin)
@@ -244,15 +244,15 @@ public class ScoreCard : O1709
 		float boardHeight = height - topMargin;
 		O537 painter = new O537();
 		Texture2D image = painter.O635((int)(width * Futile.resourceScale), (int)(boardHeight * Futile.resourceScale));
-		string atlasName = O1011.O1018("SideBoard", image);
-		O1955 background = new O1955(atlasName);
+		string atlasName = Futilities.addTextureElement("SideBoard", image);
+		FSprite background = new FSprite(atlasName);
 		AddChild(background);
 		// Nine row-heights: seven rows plus the player icon above and the labels below.
 		float rowHeight = boardHeight / 9.0f;
 		float columnWidth = width / 2.0f - 4.0f;
 
-		playerSprite = new O1955("player1");
-		playerSprite.scale = rowHeight * 0.7f / playerSprite.O1972;
+		playerSprite = new FSprite("player1");
+		playerSprite.scale = rowHeight * 0.7f / playerSprite.height;
 		playerSprite.y += rowHeight * 4.0f;
 		playerSprite.y -= rowHeight * 0.05f;
 		AddChild(playerSprite);
@@ -275,21 +275,21 @@ public class ScoreCard : O1709
 			"Yatzy"
 		};
 		int labelIndex = 0;
-		O418 bonusRow = null;
+		ScoreRowButton bonusRow = null;
 		// Two columns of seven. The seventh label ("BNS") is the bonus, held back so category
 		// indices stay contiguous 0-12.
 		for (int i = 0; i < 2; i++)
 		{
 			for (int j = 0; j < 7; j++)
 			{
-				O418 row = new O418(game, this);
+				ScoreRowButton row = new ScoreRowButton(game, this);
 
 				bool isRightColumn = false;
 				if (i == 1)
 				{
 					isRightColumn = true;
 				}
-				row.O445(columnWidth, rowHeight, rowLabels[labelIndex], isRightColumn);
+				row.CreateIt(columnWidth, rowHeight, rowLabels[labelIndex], isRightColumn);
 				row.x = i * columnWidth - columnWidth / 2.0f;
 				// Rows run from +3 to -3 row heights, leaving the top and bottom slots free.
 				row.y = -j * rowHeight + rowHeight * 3.0f;
@@ -301,7 +301,7 @@ public class ScoreCard : O1709
 				else
 				{
 					rows.Add(row);
-					row.O425 = rows.Count - 1;
+					row.rowIndex = rows.Count - 1;
 				}
 				labelIndex++;
 			}
@@ -310,27 +310,27 @@ public class ScoreCard : O1709
 		// Appended last so it becomes index 13, matching UpdateBonus. It is marked filled so it
 		// never takes a selection highlight.
 		rows.Add(bonusRow);
-		bonusRow.O425 = rows.Count - 1;
-		bonusRow.O426 = true;
+		bonusRow.rowIndex = rows.Count - 1;
+		bonusRow.used = true;
 
 		float labelOffset = 0f;
-		totalLabel = new O1782("HelveticaStroke", "99");
-		totalLabel.O1803 = new Color(1f, 1f, 0f);
-		totalLabel.O1814(rowHeight);
-		totalLabel.O1823(0.5f, 0.6f);
+		totalLabel = new FLabel("HelveticaStroke", "99");
+		totalLabel.color = new Color(1f, 1f, 0f);
+		totalLabel.setTextHeight(rowHeight);
+		totalLabel.SetAnchor(0.5f, 0.6f);
 		totalLabel.y -= rowHeight * 4.0f + labelOffset;
 		AddChild(totalLabel);
-		leftNumberLabel = new O1782("Helvetica", "00");
-		leftNumberLabel.O1803 = new Color(1f, 1f, 1f);
-		leftNumberLabel.O1814(rowHeight * 0.5f);
-		leftNumberLabel.O1823(0.5f, 0.6f);
+		leftNumberLabel = new FLabel("Helvetica", "00");
+		leftNumberLabel.color = new Color(1f, 1f, 1f);
+		leftNumberLabel.setTextHeight(rowHeight * 0.5f);
+		leftNumberLabel.SetAnchor(0.5f, 0.6f);
 		leftNumberLabel.y -= rowHeight * 4.0f + labelOffset;
 		leftNumberLabel.x -= columnWidth * 0.7f;
 		AddChild(leftNumberLabel);
-		rightNumberLabel = new O1782("Helvetica", "01");
-		rightNumberLabel.O1803 = new Color(1f, 1f, 1f);
-		rightNumberLabel.O1814(rowHeight * 0.5f);
-		rightNumberLabel.O1823(0.5f, 0.6f);
+		rightNumberLabel = new FLabel("Helvetica", "01");
+		rightNumberLabel.color = new Color(1f, 1f, 1f);
+		rightNumberLabel.setTextHeight(rowHeight * 0.5f);
+		rightNumberLabel.SetAnchor(0.5f, 0.6f);
 		rightNumberLabel.y -= rowHeight * 4.0f + labelOffset;
 		rightNumberLabel.x += columnWidth * 0.7f;
 		AddChild(rightNumberLabel);
@@ -338,37 +338,37 @@ public class ScoreCard : O1709
 		MoveOffscreen();
 	}
 
-	private void OnDismissPressed(O2039 button)
+	private void OnDismissPressed(FButton button)
 	{
-		scorePopup.O402();
+		scorePopup.HoldMouseHide();
 	}
 
 	public void BuildPopup(float sideWidth, float screenWidth, float screenHeight)
 	{
-		scorePopup = new O380();
-		scorePopup.O381 = game;
-		scorePopup.O382 = this;
+		scorePopup = new ScoreConfirmButton();
+		scorePopup.controller = game;
+		scorePopup.sheet = this;
 		float areaWidth = screenWidth - sideWidth;
 		float popupWidth = areaWidth * 0.8f;
 		float popupHeight = screenHeight * 0.4f;
-		scorePopup.O403(popupWidth, popupHeight);
+		scorePopup.CreateIt(popupWidth, popupHeight);
 		scorePopup.x = areaWidth / 2.0f + sideWidth / 2.0f;
 		scorePopup.y += screenHeight / 8.0f;
-		scorePopup.O1854 = false;
-		scorePopup.O384 = scorePopup.x;
+		scorePopup.isVisible = false;
+		scorePopup.shownX = scorePopup.x;
 		// The off-screen X lies just past the right edge of the screen, by half the popup width.
-		scorePopup.O385 = screenWidth + popupWidth / 2.0f;
+		scorePopup.hiddenX = screenWidth + popupWidth / 2.0f;
 		AddChild(scorePopup);
 		O537 painter = new O537();
 		Texture2D texture = painter.O549(0, 0, 0, 64);
-		Futile.atlasManager.O1283("CLEARBOX", texture);
-		dismissButton = new O2039("CLEARBOX");
+		Futile.atlasManager.LoadAtlasFromTexture("CLEARBOX", texture);
+		dismissButton = new FButton("CLEARBOX");
 		// A translucent box covering the play area, so a tap anywhere dismisses the popup.
-		dismissButton.O2063.O1971 = screenWidth - sideWidth;
-		dismissButton.O2063.O1972 = screenHeight;
+		dismissButton.sprite.width = screenWidth - sideWidth;
+		dismissButton.sprite.height = screenHeight;
 		dismissButton.x = scorePopup.x;
 		dismissButton.y = y * -1.0f + screenHeight / 2.0f;
-		dismissButton.O1854 = false;
+		dismissButton.isVisible = false;
 		dismissButton.SignalPress += OnDismissPressed;
 		AddChild(dismissButton);
 	}

@@ -1,11 +1,11 @@
 using UnityEngine;
 
-public class ScoreConfirmButton : GoParent
+public class ScoreConfirmButton : FContainer
 {
-	public GameController controller;
-	public ScoreSheet sheet;
+	public YatzyGameControllerFull controller;
+	public ScoreCard sheet;
 	FSprite touchHere;
-	CustomButton theButton;
+	FButton theButton;
 	
 	public float shownX;
 	public float hiddenX;
@@ -33,7 +33,7 @@ public class ScoreConfirmButton : GoParent
 		markMe = someScore;
 		titleLabel.text = howMuch;
 		pointsLabel.text = ifsomescore;
-		sheet.dimmer.isVisible = true;
+		sheet.dismissButton.isVisible = true;
 
 		if(pointsLabel.text == "ZERO POINTS")
 		{
@@ -64,13 +64,13 @@ public class ScoreConfirmButton : GoParent
 	/// </summary>
 	public void HoldMouseHide()
 	{
-		sheet.HideMask();
+		sheet.UpdateRows();
 		if(didOnce == false)
 		{
 			return;
 		}
 		this.isVisible = true;
-		sheet.dimmer.isVisible = false;
+		sheet.dismissButton.isVisible = false;
 		this.x = shownX;
 		MoveToPositionScale(hiddenX,this.y,0f,1f,0.25f);
 		didOnce = false;
@@ -78,12 +78,12 @@ public class ScoreConfirmButton : GoParent
 
 	public void CreateIt(float width,float height)
 	{
-		FSoundAndDrawingUtils utils = new FSoundAndDrawingUtils();
-		Texture2D tex2dBlack = utils.DrawBlackBox((int)(width*Futile.resourceScale),(int)(height*Futile.resourceScale));
-		black = GameUtils.LoadTexture("TapToConfirmBlack",tex2dBlack);
+		O537 utils = new O537();
+		Texture2D tex2dBlack = utils.O626((int)(width*Futile.resourceScale),(int)(height*Futile.resourceScale));
+		black = Futilities.addTextureElement("TapToConfirmBlack",tex2dBlack);
 
-		Texture2D tex2dRed = utils.DrawRedBox((int)(width*Futile.resourceScale),(int)(height*Futile.resourceScale));
-		red = GameUtils.LoadTexture("TapToConfirmRed",tex2dRed);
+		Texture2D tex2dRed = utils.O629((int)(width*Futile.resourceScale),(int)(height*Futile.resourceScale));
+		red = Futilities.addTextureElement("TapToConfirmRed",tex2dRed);
 
 		touchHere = new FSprite("taptoconfirm");
 		float yetAgain = height * 0.25f;
@@ -93,13 +93,13 @@ public class ScoreConfirmButton : GoParent
 		touchScale = adjust;
 
 		titleLabel = new FLabel("Helvetica","Large Straight");
-		titleLabel.scale = yetAgain / titleLabel.GetTextHeight();
+		titleLabel.scale = yetAgain / titleLabel.getTextHeight();
 		titleLabel.y += (height / 3.5f);
 
 		pointsLabel = new FLabel("Helvetica","ZERO POINTS");
-		pointsLabel.scale = yetAgain / pointsLabel.GetTextHeight();
+		pointsLabel.scale = yetAgain / pointsLabel.getTextHeight();
 
-		theButton = new CustomButton(black,black);
+		theButton = new FButton(black,black);
 		theButton.SignalPress += SCORE_BUTTON;
 		theButton.alpha = 0.75f;
 		AddChild(theButton);
@@ -109,17 +109,17 @@ public class ScoreConfirmButton : GoParent
 		AddChild(touchHere);
 	}
 
-	private void SCORE_BUTTON(CustomButton sender)
+	private void SCORE_BUTTON(FButton sender)
 	{
-		Sfx.PlaySound("snd_button");
+		YatzySoundSpiderMan.playSound("snd_button");
 		HoldMouseHide();
-		sheet.DisplayTheScore(markMe);
+		sheet.CommitScore(markMe);
 	}
 
 	public void MoveToPositionScale(float toX,float toY,float toRotation,float toScale,float duration)
 	{
 		// Stops running tweens first, so a half-finished slide cannot fight this one.
-		EndTweensNow();
+		Go.killAllTweensWithTarget(this);
 		if(dynTween != null){ dynTween.destroy(); }
 		
 		moveConfig = new TweenConfig();

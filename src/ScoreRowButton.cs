@@ -1,11 +1,11 @@
 using System;
 using UnityEngine;
 
-public class ScoreRowButton : GoParent
+public class ScoreRowButton : FContainer
 {
-	private GameController controller;
-	private ScoreSheet sheet;
-	private CustomButton theButton;
+	private YatzyGameControllerFull controller;
+	private ScoreCard sheet;
+	private FButton theButton;
 	private FLabel nameLabel;
 	private FLabel valueLabel;
 	public int score;
@@ -17,7 +17,7 @@ public class ScoreRowButton : GoParent
 	private string redBlock;
 	private string crossedBlock;
 
-	public ScoreRowButton(GameController theController, ScoreSheet theSheet)
+	public ScoreRowButton(YatzyGameControllerFull theController, ScoreCard theSheet)
 	{
 		controller = theController;
 		sheet = theSheet;
@@ -37,8 +37,8 @@ public class ScoreRowButton : GoParent
 
 	public void Press()
 	{
-		EndTweensNow();
-		sheet.HideMask();
+		Go.killAllTweensWithTarget(this);
+		sheet.UpdateRows();
 		theButton.SetElements(whiteBlock,whiteBlock,whiteBlock);
 		scale = 1.1f;
 	}
@@ -79,7 +79,7 @@ public class ScoreRowButton : GoParent
 	public void Bounce()
 	{
 		float normalScale = 1f;
-		EndTweensNow();
+		Go.killAllTweensWithTarget(this);
 		ShowNormal();
 		scale = normalScale * 1.1f;
 		TweenConfig tc = new TweenConfig();
@@ -150,36 +150,36 @@ public class ScoreRowButton : GoParent
 	/// <summary>
 	/// Tapping a used row only dismisses the confirm button.
 	/// </summary>
-	private void OnRowPressed(CustomButton sender)
+	private void OnRowPressed(FButton sender)
 	{
 		if(used)
 		{
-			sheet.confirmButton.HoldMouseHide();
+			sheet.scorePopup.HoldMouseHide();
 			return;
 		}
 		Press();
-		sheet.ShowConfirm(rowIndex);
+		sheet.ShowCategoryInfo(rowIndex);
 	}
 
 	public void CreateIt(float width,float height,string title,bool titleOnLeft)
 	{
-		FSoundAndDrawingUtils utils = new FSoundAndDrawingUtils();
+		O537 utils = new O537();
 		// Shrunk by 2 on each side so neighbouring rows leave a gap.
 		width -= 2f;
 		height -= 2f;
 
-		Texture2D block = utils.DrawBlock((int)(width*Futile.resourceScale),(int)(height*Futile.resourceScale));
+		Texture2D block = utils.O617((int)(width*Futile.resourceScale),(int)(height*Futile.resourceScale));
 		// The texture names are fixed, so every row reloads the same keys; all rows must share one
 		// size.
-		normalBlock = GameUtils.LoadTexture("theBlock",block);
-		Texture2D white = utils.DrawWhiteBlock((int)(width*Futile.resourceScale),(int)(height*Futile.resourceScale));
-		whiteBlock = GameUtils.LoadTexture("theBlockWhite",white);
-		Texture2D redTexture = utils.DrawRedBlock((int)(width*Futile.resourceScale),(int)(height*Futile.resourceScale));
-		redBlock = GameUtils.LoadTexture("theBlockRed",redTexture);
-		Texture2D crossed = utils.DrawCrossedBlock((int)(width*Futile.resourceScale),(int)(height*Futile.resourceScale));
-		crossedBlock = GameUtils.LoadTexture("theBlockX",crossed);
+		normalBlock = Futilities.addTextureElement("theBlock",block);
+		Texture2D white = utils.O623((int)(width*Futile.resourceScale),(int)(height*Futile.resourceScale));
+		whiteBlock = Futilities.addTextureElement("theBlockWhite",white);
+		Texture2D redTexture = utils.O620((int)(width*Futile.resourceScale),(int)(height*Futile.resourceScale));
+		redBlock = Futilities.addTextureElement("theBlockRed",redTexture);
+		Texture2D crossed = utils.O614((int)(width*Futile.resourceScale),(int)(height*Futile.resourceScale));
+		crossedBlock = Futilities.addTextureElement("theBlockX",crossed);
 
-		theButton = new CustomButton(crossedBlock,crossedBlock);
+		theButton = new FButton(crossedBlock,crossedBlock);
 		theButton.SignalPress += OnRowPressed;
 		AddChild(theButton);
 
@@ -189,14 +189,14 @@ public class ScoreRowButton : GoParent
 		{
 			nameLabel = new FLabel("HelveticaStroke",title);
 			nameLabel.SetAnchor(1f,0.6f);
-			nameLabel.ScaleToHeight(height * 0.5f);
+			nameLabel.setTextHeight(height * 0.5f);
 			nameLabel.x = width / 2f - margin;
 			nameLabel.color = new Color(1f,1f,0f);
 			AddChild(nameLabel);
 
 			valueLabel = new FLabel("HelveticaStroke","99");
 			valueLabel.SetAnchor(0f,0.6f);
-			valueLabel.ScaleToHeight(height * 0.5f);
+			valueLabel.setTextHeight(height * 0.5f);
 			valueLabel.x = -width / 2f + margin;
 			valueLabel.color = new Color(1f,1f,0f);
 			AddChild(valueLabel);
@@ -205,14 +205,14 @@ public class ScoreRowButton : GoParent
 		{
 			nameLabel = new FLabel("HelveticaStroke",title);
 			nameLabel.SetAnchor(0f,0.6f);
-			nameLabel.ScaleToHeight(height * 0.5f);
+			nameLabel.setTextHeight(height * 0.5f);
 			nameLabel.x = -width / 2f + margin;
 			nameLabel.color = new Color(1f,1f,0f);
 			AddChild(nameLabel);
 
 			valueLabel = new FLabel("HelveticaStroke","99");
 			valueLabel.SetAnchor(1f,0.6f);
-			valueLabel.ScaleToHeight(height * 0.5f);
+			valueLabel.setTextHeight(height * 0.5f);
 			valueLabel.x = width / 2f - margin;
 			valueLabel.color = new Color(1f,1f,0f);
 			AddChild(valueLabel);

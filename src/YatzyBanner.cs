@@ -5,22 +5,22 @@ using UnityEngine;
 /// Pop-in banner shown when the top combination is rolled: it bounces in, holds, then fades and
 /// hides.
 /// </summary>
-public class YatzyBanner : O1709
+public class YatzyBanner : FContainer
 {
-	public O100 game;
+	public YatzyGameControllerFull game;
 
 	private float imageScale;
 
 	private Tween bannerTween;
 
-	public YatzyBanner(O100 theGame)
+	public YatzyBanner(YatzyGameControllerFull theGame)
 	{
 		game = theGame;
 	}
 
-	public void OnFadeComplete(O1829 node)
+	public void OnFadeComplete(FNode node)
 	{
-		node.O1854 = false;
+		node.isVisible = false;
 		if (bannerTween != null)
 		{
 			bannerTween.destroy();
@@ -28,9 +28,9 @@ public class YatzyBanner : O1709
 		bannerTween = null;
 	}
 
-	public void FadeOut(O1829 node)
+	public void FadeOut(FNode node)
 	{
-		O1829 theObject = node;
+		FNode theObject = node;
 		TweenConfig tweenConfig = new TweenConfig();
 		// Tweening alpha toward -2 over one second brings it to visible zero within the first
 		// third, so the fade is fast.
@@ -49,10 +49,10 @@ public class YatzyBanner : O1709
 		bannerTween = Go.to(theObject, 1f, tweenConfig);
 	}
 
-	public void PopIn(O1829 node, float targetScale)
+	public void PopIn(FNode node, float targetScale)
 	{
-		O1829 theObject = node;
-		theObject.O1854 = true;
+		FNode theObject = node;
+		theObject.isVisible = true;
 		theObject.alpha = 1f;
 		// Starts at 1.5× and bounces down to the target scale.
 		theObject.scale = targetScale * 1.5f;
@@ -76,7 +76,7 @@ public class YatzyBanner : O1709
 
 	public void Show()
 	{
-		O1073.O1087("snd_yatzy");
+		YatzySoundSpiderMan.playSound("snd_yatzy");
 		PopIn(this, 1f);
 	}
 
@@ -85,14 +85,14 @@ public class YatzyBanner : O1709
 		float freeWidth = width - sideWidth;
 		x = sideWidth + freeWidth / 2f;
 		y = height / 2f;
-		O1955 image = new O1955("yatzybig");
+		FSprite image = new FSprite("yatzybig");
 		float imageHeight = height / 5f;
 		// Scaled to two fifths of the screen height.
-		imageScale = imageHeight / image.O1972 * 2f;
+		imageScale = imageHeight / image.height * 2f;
 		image.scale = imageScale;
 		image.x = 0f;
 		image.y = 0f;
-		O1854 = false;
+		isVisible = false;
 		AddChild(image);
 	}
 }

@@ -359,7 +359,7 @@ public class YatzyGameControllerFull
 	public int numUpdates;
 	public double startTime;
 	public YatzyGameStateMan gameStateMan;
-	public YatzyTitleView titleView;
+	public MainMenu titleView;
 	public YatzyHelpView helpView;
 	public YatzyOptionsView optionsView;
 	public YatzyCreditsView creditsView;
@@ -370,17 +370,17 @@ public class YatzyGameControllerFull
 	public float speedFactor;
 	public bool isBusy;
 	public bool isGameOver;
-	public YatzyDiceCup diceCup;
-	public YatzyScoreCard scoreCard;
+	public RotateTheCup diceCup;
+	public ScoreCard scoreCard;
 	public YatzyHUDBoxes hudBoxes;
-	public YatzyFlowMan flowMan;
-	public YatzyScoreFloats scoreFloats;
+	public PreGame flowMan;
+	public YatzyBanner scoreFloats;
 	public YatzyPlayers players;
 	public YatzyLastRollMarker lastRollMarker;
 	public YatzyScoreCategoryLabel categoryLabel;
 	public YatzyOverlay overlay;
 	public YatzyRulesView rulesView;
-	public YatzyRollButton rollButton;
+	public PersonalScoreSheet rollButton;
 	public YatzyMenu gameOverMenu;
 	public YatzyStatsMenu statsMenu;
 	public YatzyGameManager gameManager;
@@ -470,20 +470,20 @@ public class YatzyGameControllerFull
 		hudBoxes.create(screenWidth, screenHeight, widthForGrid);
 		container.AddChild(hudBoxes);
 
-		diceCup = new YatzyDiceCup(this);
-		diceCup.create(screenWidth, screenHeight, widthForGrid);
+		diceCup = new RotateTheCup(this);
+		diceCup.CreateIt(screenWidth, screenHeight, widthForGrid);
 		container.AddChild(diceCup);
 		// The cup must be created before this, as its position is where each roll starts.
 		hudBoxes.theDiceCupPosition = diceCup.GetPosition();
 
 		float optionsButtonHeight = 32.0f;
-		scoreCard = new YatzyScoreCard(this);
-		scoreCard.create(widthForGrid, screenHeight, optionsButtonHeight);
-		scoreCard.layout(widthForGrid, screenWidth, screenHeight);
+		scoreCard = new ScoreCard(this);
+		scoreCard.Build(widthForGrid, screenHeight, optionsButtonHeight);
+		scoreCard.BuildPopup(widthForGrid, screenWidth, screenHeight);
 		container.AddChild(scoreCard);
 
-		TextureMaker textureMaker = new TextureMaker();
-		Texture2D optionsTexture = textureMaker.createButtonTexture((int)(widthForGrid*Futile.resourceScale), (int)(optionsButtonHeight*Futile.resourceScale));
+		O537 textureMaker = new O537();
+		Texture2D optionsTexture = textureMaker.O566((int)(widthForGrid*Futile.resourceScale), (int)(optionsButtonHeight*Futile.resourceScale));
 		string optionsElementName = Futilities.addTextureElement("OptionButton", optionsTexture);
 		FButton optionsButton = new FButton(optionsElementName, optionsElementName);
 		optionsButton.sprite.width = widthForGrid;
@@ -496,8 +496,8 @@ public class YatzyGameControllerFull
 		optionsButton.SignalPress += OnPressOptions;
 		container.AddChild(optionsButton);
 
-		scoreFloats = new YatzyScoreFloats(this);
-		scoreFloats.create(screenWidth, screenHeight, widthForGrid);
+		scoreFloats = new YatzyBanner(this);
+		scoreFloats.Build(screenWidth, screenHeight, widthForGrid);
 
 		players = new YatzyPlayers(this);
 
@@ -511,8 +511,8 @@ public class YatzyGameControllerFull
 		lastRollMarker.sprite.isVisible = false;
 		container.AddChild(lastRollMarker.sprite);
 
-		rollButton = new YatzyRollButton(this);
-		rollButton.create(screenWidth, screenHeight, widthForGrid);
+		rollButton = new PersonalScoreSheet(this);
+		rollButton.CreateTheInterior(screenWidth, screenHeight, widthForGrid);
 		container.AddChild(rollButton);
 
 		gameOverMenu = new YatzyMenu(this);
@@ -539,10 +539,10 @@ public class YatzyGameControllerFull
 		statsMenu = new YatzyStatsMenu(this);
 		statsMenu.createView(screenWidth, screenHeight);
 
-		flowMan = new YatzyFlowMan(this);
+		flowMan = new PreGame(this);
 		// State 500 is started before init makes gameStateMan and the other views, so that state
 		// may not use them.
-		flowMan.goToState(500);
+		flowMan.MustChangeGameLogic(500);
 
 		highScores = new YatzyHighScores();
 	}
@@ -562,7 +562,7 @@ public class YatzyGameControllerFull
 
 		gameStateMan = new YatzyGameStateMan(this, screenWidth, screenHeight);
 
-		titleView = new YatzyTitleView(this);
+		titleView = new MainMenu(this);
 		titleView.createView(screenWidth, screenHeight);
 
 		helpView = new YatzyHelpView(this);
@@ -613,10 +613,10 @@ public class YatzyGameControllerFull
 	public void update()
 	{
 		if(diceCup != null) {
-			diceCup.update();
+			diceCup.PulseShit();
 		}
 		if(flowMan != null) {
-			flowMan.update();
+			flowMan.UpdateGameLogic();
 		}
 		if(gameStateMan != null) {
 			gameStateMan.update();

@@ -7,11 +7,11 @@ using System.Collections.Generic;
 /// </summary>
 public class YatzyHighScores
 {
-	YatzySaveData saveData;
+	O673 saveData;
 
 	public YatzyHighScores()
 	{
-		saveData = new YatzySaveData();
+		saveData = new O673();
 		// Set before init, so a value loaded by init would replace this zero.
 		setAllTimeHighScore(0);
 		saveData.init("HIGHSCORE", "highscore.txt", null);
@@ -19,13 +19,13 @@ public class YatzyHighScores
 
 	public long getAllTimeHighScore()
 	{
-		long score = saveData.getLong("ALLTIME");
+		long score = saveData.O688("ALLTIME");
 		return score;
 	}
 
 	public void setAllTimeHighScore(long score)
 	{
-		saveData.setLong("ALLTIME", score);
+		saveData.O685("ALLTIME", score);
 		Debug.Log("Setting all time high score! of " + score);
 	}
 
@@ -49,9 +49,9 @@ public class YatzyHighScores
 		}
 		Debug.Log("ADD HIGH SCORE " + timeStamp + " = " + score);
 		// Two scores in the same second share a key, and the later one overwrites the earlier.
-		saveData.setLong("" + timeStamp, score);
+		saveData.O685("" + timeStamp, score);
 		removeOldScores();
-		saveData.save();
+		saveData.O690();
 	}
 
 	/// <summary>
@@ -70,7 +70,7 @@ public class YatzyHighScores
 
 	public void removeOldScores()
 	{
-		List<string> keys = saveData.getKeys();
+		List<string> keys = saveData.O679();
 		foreach(string key in keys) {
 			if(key != "ALLTIME") {
 				long timeStamp = long.Parse(key);
@@ -79,7 +79,7 @@ public class YatzyHighScores
 				if(age > 32) {
 					// Removing entries while iterating works only if getKeys returns a separate
 					// copy of the keys.
-					saveData.data.Remove(key);
+					saveData.O678.Remove(key);
 				}
 			}
 		}
@@ -88,9 +88,9 @@ public class YatzyHighScores
 	public long getBestScore(int numDays)
 	{
 		long best = 0;
-		List<string> keys = saveData.getKeys();
+		List<string> keys = saveData.O679();
 		foreach(string key in keys) {
-			long score = saveData.getLong(key);
+			long score = saveData.O688(key);
 			if(key != "ALLTIME") {
 				long timeStamp = long.Parse(key);
 				long age = getAgeInDays(timeStamp);
@@ -108,9 +108,9 @@ public class YatzyHighScores
 	{
 		long numScores = 0;
 		long totalScore = 0;
-		List<string> keys = saveData.getKeys();
+		List<string> keys = saveData.O679();
 		foreach(string key in keys) {
-			long score = saveData.getLong(key);
+			long score = saveData.O688(key);
 			if(key != "ALLTIME") {
 				long timeStamp = long.Parse(key);
 				long age = getAgeInDays(timeStamp);
@@ -147,9 +147,9 @@ public class YatzyHighScores
 
 	public void logAllScores()
 	{
-		List<string> keys = saveData.getKeys();
+		List<string> keys = saveData.O679();
 		foreach(string key in keys) {
-			long score = saveData.getLong(key);
+			long score = saveData.O688(key);
 			if(key == "ALLTIME") {
 				Debug.Log("ALL TIME HIGH SCORE = " + score);
 			} else {

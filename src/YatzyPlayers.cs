@@ -11,7 +11,7 @@ public class YatzyPlayers
 	/// </summary>
 	public int maxRolls = 3;
 	public int maxRounds = 13;
-	public List<YatzyPlayer> players = new List<YatzyPlayer>();
+	public List<PlayerScore> players = new List<PlayerScore>();
 
 	public YatzyPlayers(YatzyGameControllerFull controller)
 	{
@@ -32,7 +32,7 @@ public class YatzyPlayers
 	/// </summary>
 	public void setComputerOpponent()
 	{
-		YatzyPlayer aPlayer = players[1];
+		PlayerScore aPlayer = players[1];
 		aPlayer.playerName = "COMPUTER";
 	}
 
@@ -41,7 +41,7 @@ public class YatzyPlayers
 		players.Clear();
 		reset();
 		for(int i=0; i<numPlayers; i++) {
-			YatzyPlayer aPlayer = new YatzyPlayer();
+			PlayerScore aPlayer = new PlayerScore();
 			aPlayer.playerName = "PLAYER " + i;
 			players.Add(aPlayer);
 		}
@@ -74,7 +74,7 @@ public class YatzyPlayers
 		return false;
 	}
 
-	public YatzyPlayer getCurrPlayer()
+	public PlayerScore getCurrPlayer()
 	{
 		return players[currPlayer];
 	}

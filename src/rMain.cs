@@ -6,19 +6,19 @@ using UnityEngine;
 /// </summary>
 public class rMain : MonoBehaviour
 {
-	private O195 mc;
+	private YatzyMain mc;
 
 	private void Start()
 	{
-		mc = new O195();
-		mc.O200();
+		mc = new YatzyMain();
+		mc.start();
 	}
 
 	private void OnApplicationQuit()
 	{
 		if (mc != null)
 		{
-			mc.O201();
+			mc.onApplicationQuit();
 		}
 	}
 
@@ -26,7 +26,7 @@ public class rMain : MonoBehaviour
 	{
 		if (mc != null)
 		{
-			mc.O202(isFocus);
+			mc.onApplicationFocus(isFocus);
 		}
 	}
 
@@ -34,7 +34,7 @@ public class rMain : MonoBehaviour
 	{
 		if (mc != null)
 		{
-			mc.O204(theState);
+			mc.onApplicationPause(theState);
 		}
 	}
 }
