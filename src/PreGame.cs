@@ -115,7 +115,7 @@ public class PreGame
 			int i = controller.players.currRoll;
 			controller.scoreCard.SetRightNumber(i);
 			controller.players.currRoll++;
-			// On the last allowed roll the yatzy button is hidden.
+			// On the last allowed roll the last-roll marker pops in.
 			if(i >= controller.players.maxRolls - 1)
 			{
 				controller.lastRollMarker.show();
@@ -224,14 +224,15 @@ public class PreGame
 			MustChangeGameLogic(10200);
 			return;
 		}
-		// Falls through with state 0; 11100 and 11200 are entered only from outside.
+		// Shows the game-over menu and waits in 11100; its tap or ten seconds lead to 11200.
 		if(gameLogic == 11000)
 		{
 			int f = controller.players.getCurrPlayer().GetScore();
 			controller.highScores.addHighScore(f);
 			YatzyTracker.logEvent("GAME_OVER&type=solo&score=" + f);
 			controller.overlay.MakeBlackAndAlpha();
-			MustChangeGameLogic(0);
+			controller.gameOverMenu.show();
+			MustChangeGameLogic(11100);
 		}
 		if(gameLogic == 11100 && milis > 10d)
 		{
@@ -240,6 +241,7 @@ public class PreGame
 		}
 		if(gameLogic == 11200)
 		{
+			controller.gameOverMenu.hide();
 			controller.statsMenu.show();
 			controller.highScoreView.showScores();
 			MustChangeGameLogic(0);

@@ -498,6 +498,7 @@ public class YatzyGameControllerFull
 
 		scoreFloats = new YatzyBanner(this);
 		scoreFloats.Build(screenWidth, screenHeight, widthForGrid);
+		container.AddChild(scoreFloats);
 
 		players = new YatzyPlayers(this);
 
@@ -603,6 +604,7 @@ public class YatzyGameControllerFull
 
 	public void onPause()
 	{
+		pauseView.showPopup();
 	}
 
 	public void onWelcomeBack()

@@ -1,0 +1,27 @@
+/// <summary>
+/// How to play a turn on this screen.
+/// </summary>
+public class YatzyHelpView : YatzyPopupView
+{
+	public YatzyHelpView(YatzyGameControllerFull controller) : base(controller)
+	{
+	}
+
+	public override void createView(float width, float height)
+	{
+		base.createView(width, height);
+		x = width/2.0f;
+		y = height/2.0f;
+		float panelWidth = width*0.75f;
+		createBackground(panelWidth, height);
+		float lineHeight = height/20.0f;
+		addText("HOW TO PLAY", height*0.4f, lineHeight*1.5f, panelWidth*0.9f);
+		addText("TAP THE CUP TO ROLL THE DICE\n" +
+		        "YOU GET 3 ROLLS A ROUND\n" +
+		        "TAP DICE TO KEEP THEM IN THE RACK\n" +
+		        "TAP A KEPT DIE TO THROW IT AGAIN\n" +
+		        "TAP A ROW, THEN THE BOX TO SCORE IT\n" +
+		        "A GAME IS THIRTEEN ROUNDS", height*0.05f, lineHeight, panelWidth*0.9f);
+		addButton("CLOSE", -height*0.4f, lineHeight*1.6f, closeView);
+	}
+}

@@ -1,0 +1,39 @@
+/// <summary>
+/// The sound switch: the button shows whether sound is on and flips it.
+/// </summary>
+public class YatzySettingsView : YatzyPopupView
+{
+	FButton soundButton;
+
+	public YatzySettingsView(YatzyGameControllerFull controller) : base(controller)
+	{
+	}
+
+	public override void createView(float width, float height)
+	{
+		base.createView(width, height);
+		x = width/2.0f;
+		y = height/2.0f;
+		float panelWidth = width*0.75f;
+		createBackground(panelWidth, height);
+		float lineHeight = height/20.0f;
+		addText("SETTINGS", height*0.4f, lineHeight*1.5f, panelWidth*0.9f);
+		soundButton = addButton(soundText(), height*0.1f, lineHeight*1.6f, OnPressSound);
+		addButton("CLOSE", -height*0.4f, lineHeight*1.6f, closeView);
+	}
+
+	string soundText()
+	{
+		if(YatzySoundSpiderMan.soundOn) {
+			return "SOUND ON";
+		}
+		return "SOUND OFF";
+	}
+
+	void OnPressSound(FButton button)
+	{
+		YatzySoundSpiderMan.soundOn = !YatzySoundSpiderMan.soundOn;
+		YatzySoundSpiderMan.playClick();
+		soundButton.label.text = soundText();
+	}
+}
