@@ -74,11 +74,11 @@ public class O1106
 	/// </summary>
 	static void Blend(byte[] d, int i, byte r, byte g, byte b, byte a)
 	{
-		int da = d[i + 3];
 		if(a == 0)
 		{
 			return;
 		}
+		int da = d[i + 3];
 		if(a == 255 || da == 0)
 		{
 			d[i] = r;

@@ -7,7 +7,6 @@ public class YatzyConfirmView : YatzyPopupView
 {
 	FLabel titleLabel;
 	FLabel messageLabel;
-	float panelWidth;
 	float lineHeight;
 
 	public YatzyConfirmView(YatzyGameControllerFull controller) : base(controller)

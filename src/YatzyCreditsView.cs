@@ -10,14 +10,11 @@ public class YatzyCreditsView : YatzyPopupView
 	public override void createView(float width, float height)
 	{
 		base.createView(width, height);
-		x = width/2.0f;
-		y = height/2.0f;
-		float panelWidth = width*0.75f;
-		createBackground(panelWidth, height);
+		float lineHeight = createPanel(width, height, "CREDITS");
 		FSprite logo = new FSprite("yatzyaddictlogo");
 		logo.scale = panelWidth*0.8f/logo.width;
-		logo.y = height*0.1f;
+		logo.y = height*0.05f;
 		AddChild(logo);
-		addButton("CLOSE", -height*0.4f, height/20.0f*1.6f, closeView);
+		addButton("CLOSE", -height*0.4f, lineHeight*1.6f, closeView);
 	}
 }

@@ -10,12 +10,7 @@ public class YatzyHelpView : YatzyPopupView
 	public override void createView(float width, float height)
 	{
 		base.createView(width, height);
-		x = width/2.0f;
-		y = height/2.0f;
-		float panelWidth = width*0.75f;
-		createBackground(panelWidth, height);
-		float lineHeight = height/20.0f;
-		addText("HOW TO PLAY", height*0.4f, lineHeight*1.5f, panelWidth*0.9f);
+		float lineHeight = createPanel(width, height, "HOW TO PLAY");
 		addText("TAP THE CUP TO ROLL THE DICE\n" +
 		        "YOU GET 3 ROLLS A ROUND\n" +
 		        "TAP DICE TO KEEP THEM IN THE RACK\n" +

@@ -26,48 +26,32 @@ public class YatzyOptionsView : YatzyPopupView
 		debugMenu = new O644(gameController);
 		debugMenu.createView(width, height);
 
-		// Seven rows share the panel height, each button 0.8 of its row.
+		// Seven rows share the panel height, each button 0.8 of its row. The views are looked up
+		// when pressed, as some are made after this one.
 		float rowHeight = height/8.0f;
+		float buttonHeight = rowHeight*0.8f;
 		ButtonColumn column = new ButtonColumn(gameController);
-		column.AddChild(addButton("RULES", 0, rowHeight*0.8f, OnPressRules));
-		column.AddChild(addButton("HELP", 0, rowHeight*0.8f, OnPressHelp));
-		column.AddChild(addButton("STATS", 0, rowHeight*0.8f, OnPressStats));
-		column.AddChild(addButton("SETTINGS", 0, rowHeight*0.8f, OnPressSettings));
-		column.AddChild(addButton("CREDITS", 0, rowHeight*0.8f, OnPressCredits));
-		column.AddChild(addButton("DEBUG", 0, rowHeight*0.8f, OnPressDebug));
-		column.AddChild(addButton("CLOSE", 0, rowHeight*0.8f, closeView));
+		column.AddChild(addButton("RULES", 0, buttonHeight, button => openView(gameController.rulesView)));
+		column.AddChild(addButton("HELP", 0, buttonHeight, button => openView(gameController.helpView)));
+		column.AddChild(addButton("STATS", 0, buttonHeight, OnPressStats));
+		column.AddChild(addButton("SETTINGS", 0, buttonHeight, button => openView(gameController.settingsView)));
+		column.AddChild(addButton("CREDITS", 0, buttonHeight, button => openView(gameController.creditsView)));
+		column.AddChild(addButton("DEBUG", 0, buttonHeight, OnPressDebug));
+		column.AddChild(addButton("CLOSE", 0, buttonHeight, closeView));
 		column.PlaceThemVertically(rowHeight);
 		AddChild(column);
 	}
 
-	void OnPressRules(FButton button)
+	void openView(YatzyPopupView view)
 	{
 		YatzySoundSpiderMan.playClick();
-		gameController.rulesView.showPopup();
-	}
-
-	void OnPressHelp(FButton button)
-	{
-		YatzySoundSpiderMan.playClick();
-		gameController.helpView.showPopup();
+		view.showPopup();
 	}
 
 	void OnPressStats(FButton button)
 	{
 		YatzySoundSpiderMan.playClick();
 		gameController.statsMenu.show();
-	}
-
-	void OnPressSettings(FButton button)
-	{
-		YatzySoundSpiderMan.playClick();
-		gameController.settingsView.showPopup();
-	}
-
-	void OnPressCredits(FButton button)
-	{
-		YatzySoundSpiderMan.playClick();
-		gameController.creditsView.showPopup();
 	}
 
 	void OnPressDebug(FButton button)

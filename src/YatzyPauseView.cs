@@ -10,12 +10,7 @@ public class YatzyPauseView : YatzyPopupView
 	public override void createView(float width, float height)
 	{
 		base.createView(width, height);
-		x = width/2.0f;
-		y = height/2.0f;
-		float panelWidth = width*0.75f;
-		createBackground(panelWidth, height*0.5f);
-		float lineHeight = height/20.0f;
-		addText("PAUSED", height*0.1f, lineHeight*2.0f, panelWidth*0.9f);
-		addButton("RESUME", -height*0.12f, lineHeight*1.6f, closeView);
+		float lineHeight = createPanel(width, height, "PAUSED");
+		addButton("RESUME", -height*0.4f, lineHeight*1.6f, closeView);
 	}
 }

@@ -10,6 +10,7 @@ public class YatzyPopupView : FContainer
 {
 	public YatzyGameControllerFull gameController;
 	public bool isActive;
+	public float panelWidth;
 
 	public YatzyPopupView(YatzyGameControllerFull controller)
 	{
@@ -40,6 +41,21 @@ public class YatzyPopupView : FContainer
 		background.height = height;
 		AddChild(background);
 		return background;
+	}
+
+	/// <summary>
+	/// Centres the view on the screen, draws a panel three quarters of the screen wide with the
+	/// title at its top, and returns the height of a line of text on it.
+	/// </summary>
+	public float createPanel(float width, float height, string title)
+	{
+		x = width/2.0f;
+		y = height/2.0f;
+		panelWidth = width*0.75f;
+		createBackground(panelWidth, height);
+		float lineHeight = height/20.0f;
+		addText(title, height*0.4f, lineHeight*1.5f, panelWidth*0.9f);
+		return lineHeight;
 	}
 
 	public void showPopup()

@@ -10,12 +10,7 @@ public class YatzyRulesView : YatzyPopupView
 	public override void createView(float width, float height)
 	{
 		base.createView(width, height);
-		x = width/2.0f;
-		y = height/2.0f;
-		float panelWidth = width*0.75f;
-		createBackground(panelWidth, height);
-		float lineHeight = height/20.0f;
-		addText("RULES", height*0.4f, lineHeight*1.5f, panelWidth*0.9f);
+		float lineHeight = createPanel(width, height, "RULES");
 		addText("1's TO 6's : THE SUM OF THAT NUMBER\n" +
 		        "BONUS : 35 WHEN 1's TO 6's SUM TO 63 OR MORE\n" +
 		        "3X : THE SUM OF ALL DICE WITH THREE ALIKE\n" +

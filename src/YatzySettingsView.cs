@@ -12,12 +12,7 @@ public class YatzySettingsView : YatzyPopupView
 	public override void createView(float width, float height)
 	{
 		base.createView(width, height);
-		x = width/2.0f;
-		y = height/2.0f;
-		float panelWidth = width*0.75f;
-		createBackground(panelWidth, height);
-		float lineHeight = height/20.0f;
-		addText("SETTINGS", height*0.4f, lineHeight*1.5f, panelWidth*0.9f);
+		float lineHeight = createPanel(width, height, "SETTINGS");
 		soundButton = addButton(soundText(), height*0.1f, lineHeight*1.6f, OnPressSound);
 		addButton("CLOSE", -height*0.4f, lineHeight*1.6f, closeView);
 	}

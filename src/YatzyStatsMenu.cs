@@ -5,7 +5,6 @@ public class YatzyStatsMenu : YatzyPopupView
 {
 	FLabel gameScoreLabel;
 	FLabel bestScoreLabel;
-	float panelWidth;
 	float lineHeight;
 
 	public YatzyStatsMenu(YatzyGameControllerFull controller) : base(controller)
@@ -24,16 +23,11 @@ public class YatzyStatsMenu : YatzyPopupView
 	public override void createView(float width, float height)
 	{
 		base.createView(width, height);
-		x = width/2.0f;
-		y = height/2.0f;
-		panelWidth = width*0.75f;
-		createBackground(panelWidth, height);
-		lineHeight = height/16.0f;
-		addText("STATS", height*0.4f, lineHeight*1.5f, panelWidth*0.9f);
+		lineHeight = createPanel(width, height, "STATS");
 		gameScoreLabel = addText("", height*0.2f, lineHeight, panelWidth*0.9f);
 		bestScoreLabel = addText("", height*0.1f, lineHeight, panelWidth*0.9f);
-		addButton("HIGH SCORES", -height*0.15f, lineHeight*1.3f, OnPressHighScores);
-		addButton("CLOSE", -height*0.4f, lineHeight*1.3f, OnPressClose);
+		addButton("HIGH SCORES", -height*0.15f, lineHeight*1.6f, OnPressHighScores);
+		addButton("CLOSE", -height*0.4f, lineHeight*1.6f, OnPressClose);
 	}
 
 	void OnPressHighScores(FButton button)
