@@ -371,5 +371,7 @@ public class ScoreCard : FContainer
 		dismissButton.isVisible = false;
 		dismissButton.SignalPress += OnDismissPressed;
 		AddChild(dismissButton);
+		// The popup goes in front of the box, so a tap on it confirms instead of dismissing.
+		scorePopup.MoveToFront();
 	}
 }
