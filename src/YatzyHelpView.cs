@@ -10,13 +10,12 @@ public class YatzyHelpView : YatzyPopupView
 	public override void createView(float width, float height)
 	{
 		base.createView(width, height);
-		float lineHeight = createPanel(width, height, "HOW TO PLAY");
-		addText("TAP THE CUP TO ROLL THE DICE\n" +
-		        "YOU GET 3 ROLLS A ROUND\n" +
-		        "TAP DICE TO KEEP THEM IN THE RACK\n" +
-		        "TAP A KEPT DIE TO THROW IT AGAIN\n" +
-		        "TAP A ROW, THEN THE BOX TO SCORE IT\n" +
-		        "A GAME IS THIRTEEN ROUNDS", height*0.05f, lineHeight, panelWidth*0.9f);
-		addButton("CLOSE", -height*0.4f, lineHeight*1.6f, closeView);
+		createTextPage(width, height, "HOW TO PLAY",
+			"TAP THE CUP TO ROLL THE DICE\n" +
+			"YOU GET 3 ROLLS A ROUND\n" +
+			"TAP DICE TO KEEP THEM IN THE RACK\n" +
+			"TAP A KEPT DIE TO THROW IT AGAIN\n" +
+			"TAP A ROW, THEN THE BOX TO SCORE IT\n" +
+			"A GAME IS THIRTEEN ROUNDS");
 	}
 }

@@ -58,6 +58,16 @@ public class YatzyPopupView : FContainer
 		return lineHeight;
 	}
 
+	/// <summary>
+	/// A panel of text: the title, the lines and CLOSE.
+	/// </summary>
+	public void createTextPage(float width, float height, string title, string text)
+	{
+		float lineHeight = createPanel(width, height, title);
+		addText(text, height*0.05f, lineHeight, panelWidth*0.9f);
+		addButton("CLOSE", -height*0.4f, lineHeight*1.6f, closeView);
+	}
+
 	public void showPopup()
 	{
 		isActive = true;
