@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -11,16 +10,15 @@ using Xunit;
 /// </summary>
 public class GameOverTests : IDisposable
 {
-	static readonly FieldInfo savePath = typeof(Application).GetField("path", BindingFlags.Static | BindingFlags.NonPublic);
-	readonly object foundPath = savePath.GetValue(null);
+	readonly string foundPath = Application.persistentDataPath;
 
 	public void Dispose()
 	{
-		string folder = (string)savePath.GetValue(null);
-		if(folder != null && !folder.Equals(foundPath)) {
+		string folder = Application.persistentDataPath;
+		Application.persistentDataPath = foundPath;
+		if(folder != foundPath) {
 			Directory.Delete(folder, true);
 		}
-		savePath.SetValue(null, foundPath);
 	}
 
 	/// <summary>

@@ -77,6 +77,7 @@ namespace UnityEngine
 		}
 
 		// The visible scene in draw order (front-most last), one line a node, in stage points; (x, y) is the centre.
+		// A button ends with its sprite's element where it is drawn (alpha above 0).
 		public static string Describe()
 		{
 			List<string> lines = new List<string>();
@@ -201,7 +202,8 @@ namespace UnityEngine
 			{
 				FSprite s = button.sprite;
 				string text = button.label != null ? button.label.text : "";
-				lines.Add("button \"" + text.Replace("\n", "\\n") + "\" " + Box(m * Affine.Of(s), s, true));
+				string drawn = alpha * s.alpha * s.color.a > 0f ? " " + s.elementName : "";
+				lines.Add("button \"" + text.Replace("\n", "\\n") + "\" " + Box(m * Affine.Of(s), s, true) + drawn);
 			}
 			else if (node is FSprite sprite && alpha * sprite.color.a > 0f)
 			{
