@@ -25,11 +25,20 @@ static class Game
 		return controller;
 	}
 
+	static string saveFolder;
+
+	/// <summary>
+	/// A new empty save folder; the one made before it is removed.
+	/// </summary>
 	public static string UseNewSaveFolder()
 	{
+		if(saveFolder != null && Directory.Exists(saveFolder)) {
+			Directory.Delete(saveFolder, true);
+		}
 		string folder = Path.Combine(Path.GetTempPath(), "yatzy-tests-" + Guid.NewGuid().ToString("N"));
 		Directory.CreateDirectory(folder);
 		Application.persistentDataPath = folder;
+		saveFolder = folder;
 		return folder;
 	}
 

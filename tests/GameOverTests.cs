@@ -8,19 +8,8 @@ using Xunit;
 /// The end of a game: the game-over menu, the stats and high scores views, the way back to the
 /// main menu, and the high scores kept in the save folder.
 /// </summary>
-public class GameOverTests : IDisposable
+public class GameOverTests
 {
-	readonly string foundPath = Application.persistentDataPath;
-
-	public void Dispose()
-	{
-		string folder = Application.persistentDataPath;
-		Application.persistentDataPath = foundPath;
-		if(folder != foundPath) {
-			Directory.Delete(folder, true);
-		}
-	}
-
 	/// <summary>
 	/// Starts a game, jumps to the last round, rolls, scores Chance and waits in 11100.
 	/// Returns the game's score.

@@ -43,21 +43,6 @@ public class SaveAndTextureTests
 	}
 
 	/// <summary>
-	/// Runs the test in a fresh save folder, then puts persistentDataPath back as found.
-	/// </summary>
-	static void InNewSaveFolder(Action<string> test)
-	{
-		string old = Application.persistentDataPath;
-		string folder = Game.UseNewSaveFolder();
-		try {
-			test(folder);
-		} finally {
-			Application.persistentDataPath = old;
-			Directory.Delete(folder, true);
-		}
-	}
-
-	/// <summary>
 	/// Answers one GET on 127.0.0.1 (a port of its own) with this status and body; returns the URL.
 	/// </summary>
 	static string Serve(string status, string body, out Task served)
@@ -111,46 +96,44 @@ public class SaveAndTextureTests
 	[Fact]
 	public void SaveDataWritesDefaultsAndReadsSavedValuesBackOverThem()
 	{
-		InNewSaveFolder(folder => {
-			Settings first = Open();
-			Assert.True(File.Exists(Path.Combine(folder, "settings.txt")));
-			Assert.Equal(1, first.O688("A"));
+		string folder = Game.UseNewSaveFolder();
+		Settings first = Open();
+		Assert.True(File.Exists(Path.Combine(folder, "settings.txt")));
+		Assert.Equal(1, first.O688("A"));
 
-			first.O685("A", 7);
-			first.O680("B", 2.25);
-			first.O690();
-			Settings second = Open(extraKey: true);
+		first.O685("A", 7);
+		first.O680("B", 2.25);
+		first.O690();
+		Settings second = Open(extraKey: true);
 
-			Assert.Equal(7, second.O688("A"));
-			Assert.Equal(2.25, second.O683("B"));
-			Assert.Equal(9, second.O688("D"));
-			Assert.Throws<KeyNotFoundException>(() => second.O688("missing"));
-		});
+		Assert.Equal(7, second.O688("A"));
+		Assert.Equal(2.25, second.O683("B"));
+		Assert.Equal(9, second.O688("D"));
+		Assert.Throws<KeyNotFoundException>(() => second.O688("missing"));
 	}
 
 	[Fact]
 	public void RemoteSettingsMergeOverTheFileAndAFailedLoadChangesNothing()
 	{
-		InNewSaveFolder(folder => {
-			Settings local = Open();
-			local.O680("B", 3.5);
-			local.O690();
+		string folder = Game.UseNewSaveFolder();
+		Settings local = Open();
+		local.O680("B", 3.5);
+		local.O690();
 
-			Settings remote = Open(Serve("200 OK", "A=8\nC=12\n", out Task served));
-			PollUntilLoaded(remote);
-			Assert.True(served.Wait(5000));
-			Assert.Equal(8, remote.O688("A"));
-			Assert.Equal(3.5, remote.O683("B"));
-			Assert.Equal(12, remote.O688("C"));
-			Assert.Equal(12, Open().O688("C"));
+		Settings remote = Open(Serve("200 OK", "A=8\nC=12\n", out Task served));
+		PollUntilLoaded(remote);
+		Assert.True(served.Wait(5000));
+		Assert.Equal(8, remote.O688("A"));
+		Assert.Equal(3.5, remote.O683("B"));
+		Assert.Equal(12, remote.O688("C"));
+		Assert.Equal(12, Open().O688("C"));
 
-			string saved = File.ReadAllText(Path.Combine(folder, "settings.txt"));
-			Settings failed = Open(Serve("404 Not Found", "A=99\n", out served));
-			PollUntilLoaded(failed);
-			Assert.True(served.Wait(5000));
-			Assert.Equal(8, failed.O688("A"));
-			Assert.Equal(saved, File.ReadAllText(Path.Combine(folder, "settings.txt")));
-		});
+		string saved = File.ReadAllText(Path.Combine(folder, "settings.txt"));
+		Settings failed = Open(Serve("404 Not Found", "A=99\n", out served));
+		PollUntilLoaded(failed);
+		Assert.True(served.Wait(5000));
+		Assert.Equal(8, failed.O688("A"));
+		Assert.Equal(saved, File.ReadAllText(Path.Combine(folder, "settings.txt")));
 	}
 
 	[Fact]
@@ -185,28 +168,26 @@ public class SaveAndTextureTests
 	[Fact]
 	public void ButtonFactoryRegistersItsTexturesAndSizesButtonsInPoints()
 	{
-		InNewSaveFolder(folder => {
-			Game.Start();
+		Game.Start();
 
-			FButton color = ButtonFactory.CreateColorButton("PAINTED", 100, 40, new Vector3(10, 120, 200));
-			color.x = 300;
-			color.y = -300;
-			Futile.stage.AddChild(color);
-			// A colour of its own, drawn at resourceScale 2, so its elements are 100x40 points and the sprite is not scaled.
-			Assert.Equal(1f, color.sprite.scale);
-			Assert.True(Futile.atlasManager.DoesContainElementWithName("SwitchCardUP10120200"));
-			string pressed = null;
-			color.SignalPress += b => pressed = b.sprite.elementName;
-			UnityPlayer.Tap(300, -300);
-			Assert.Equal("SwitchCardDOWN10120200", pressed);
+		FButton color = ButtonFactory.CreateColorButton("PAINTED", 100, 40, new Vector3(10, 120, 200));
+		color.x = 300;
+		color.y = -300;
+		Futile.stage.AddChild(color);
+		// A colour of its own, drawn at resourceScale 2, so its elements are 100x40 points and the sprite is not scaled.
+		Assert.Equal(1f, color.sprite.scale);
+		Assert.True(Futile.atlasManager.DoesContainElementWithName("SwitchCardUP10120200"));
+		string pressed = null;
+		color.SignalPress += b => pressed = b.sprite.elementName;
+		UnityPlayer.Tap(300, -300);
+		Assert.Equal("SwitchCardDOWN10120200", pressed);
 
-			FButton image = ButtonFactory.CreateImageButton("IMAGE", 30, 0.6f);
-			Futile.stage.AddChild(image);
+		FButton image = ButtonFactory.CreateImageButton("IMAGE", 30, 0.6f);
+		Futile.stage.AddChild(image);
 
-			string scene = UnityPlayer.Describe();
-			Assert.Contains("button \"PAINTED\" (300, -300) 100x40", scene);
-			Assert.Contains("button \"IMAGE\" (0, 0) 100x30", scene);
-		});
+		string scene = UnityPlayer.Describe();
+		Assert.Contains("button \"PAINTED\" (300, -300) 100x40", scene);
+		Assert.Contains("button \"IMAGE\" (0, 0) 100x30", scene);
 	}
 
 	[Fact]

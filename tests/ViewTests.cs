@@ -10,18 +10,12 @@ public class ViewTests : IDisposable
 {
 	readonly TextWriter oldOut = Console.Out;
 	readonly bool oldSoundOn = YatzySoundSpiderMan.soundOn;
-	readonly string oldPath = Application.persistentDataPath;
 	StringWriter log;
 
 	public void Dispose()
 	{
 		Console.SetOut(oldOut);
 		YatzySoundSpiderMan.soundOn = oldSoundOn;
-		string used = Application.persistentDataPath;
-		Application.persistentDataPath = oldPath;
-		if(used != oldPath) {
-			Directory.Delete(used, true);
-		}
 	}
 
 	/// <summary>
@@ -204,7 +198,6 @@ public class ViewTests : IDisposable
 	{
 		Game.Start();
 		Assert.DoesNotContain("FREE GIFT!", UnityPlayer.Describe());
-		Directory.Delete(Application.persistentDataPath, true);
 
 		string folder = Game.UseNewSaveFolder();
 		File.WriteAllText(Path.Combine(folder, "gift.txt"), "");
