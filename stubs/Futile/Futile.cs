@@ -11,7 +11,6 @@ public class Futile
 	public static FScreen screen;
 	public static FAtlasManager atlasManager;
 	public static float resourceScale;
-	public static float displayScale;
 
 	static Futile()
 	{
@@ -26,7 +25,6 @@ public class Futile
 		atlasManager = new FAtlasManager();
 		screen = new FScreen { pixelWidth = Screen.width, pixelHeight = Screen.height, width = Screen.width, height = Screen.height };
 		resourceScale = 1f;
-		displayScale = 1f;
 	}
 
 	// Picks the first level (by maxLength) that holds the screen's longer side, else the largest.
@@ -36,12 +34,11 @@ public class Futile
 		levels.Sort((a, b) => a.maxLength.CompareTo(b.maxLength));
 		float longer = System.Math.Max(Screen.width, Screen.height);
 		FResolutionLevel level = levels.Find(l => l.maxLength >= longer) ?? levels[levels.Count - 1];
-		displayScale = level.displayScale;
 		resourceScale = level.resourceScale;
 		screen.pixelWidth = Screen.width;
 		screen.pixelHeight = Screen.height;
-		screen.width = Screen.width / displayScale;
-		screen.height = Screen.height / displayScale;
+		screen.width = Screen.width / level.displayScale;
+		screen.height = Screen.height / level.displayScale;
 	}
 }
 

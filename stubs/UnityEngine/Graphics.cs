@@ -29,7 +29,6 @@ namespace UnityEngine
 		}
 
 		public static Color white => new Color(1f, 1f, 1f);
-		public static Color black => new Color(0f, 0f, 0f);
 	}
 
 	// Pixels row-major, bottom row first (index = y * width + x), as Unity stores them.
