@@ -163,7 +163,7 @@ public class PreGame
 				controller.diceCup.SetOkayFlag(false);
 			}
 			controller.scoreCard.canSelect = true;
-			// If every die is locked, scoring is triggered automatically.
+			// Five alike pop the yatzy banner.
 			if(controller.hudBoxes.isYatzy())
 			{
 				controller.scoreFloats.Show();

@@ -37,12 +37,12 @@ public class YatzyStatsMenu : YatzyPopupView
 	}
 
 	/// <summary>
-	/// With no game running (the flow idles in 0) the main menu comes back.
+	/// With no game running (the flow idles in 0) the main menu comes back, unless it is showing.
 	/// </summary>
 	void OnPressClose(FButton button)
 	{
 		closeView(button);
-		if(gameController.flowMan.gameLogic == 0) {
+		if(gameController.flowMan.gameLogic == 0 && !gameController.titleView.isActive) {
 			gameController.flowMan.MustChangeGameLogic(500);
 		}
 	}

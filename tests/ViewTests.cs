@@ -122,10 +122,19 @@ public class ViewTests : IDisposable
 	}
 
 	[Fact]
-	public void StatsShowTheScoresAndClosingThemLeavesTheGameWhereItWas()
+	public void StatsShowTheScoresAndClosingThemLeavesTheMenuOrGameWhereItWas()
 	{
 		YatzyGameControllerFull c = Game.Start();
+		Game.TapButton("OPTIONS");
+		Game.TapButton("STATS");
+		Game.TapButton("CLOSE");
+		Assert.Equal(0, c.flowMan.gameLogic);
+		UnityPlayer.Step(0.1f);
+		Assert.Contains("button \"RULES\"", Front());
+		Assert.DoesNotContain("SINGLE PLAYER", Front());
+		Game.TapButton("CLOSE");
 		Game.SinglePlayer();
+		Assert.False(c.optionsView.isActive);
 		c.highScores.addHighScore(120);
 		c.players.getCurrPlayer().SetRoll(0, 3);
 
