@@ -22,10 +22,7 @@ public class O1106
 	{
 		for(int i = 0; i < p.Length; i += 4)
 		{
-			p[i] = r;
-			p[i + 1] = g;
-			p[i + 2] = b;
-			p[i + 3] = a;
+			Set(p, i, r, g, b, a);
 		}
 	}
 
@@ -60,13 +57,18 @@ public class O1106
 				}
 				else
 				{
-					p[i] = r;
-					p[i + 1] = g;
-					p[i + 2] = b;
-					p[i + 3] = a;
+					Set(p, i, r, g, b, a);
 				}
 			}
 		}
+	}
+
+	static void Set(byte[] d, int i, byte r, byte g, byte b, byte a)
+	{
+		d[i] = r;
+		d[i + 1] = g;
+		d[i + 2] = b;
+		d[i + 3] = a;
 	}
 
 	/// <summary>
@@ -81,10 +83,7 @@ public class O1106
 		int da = d[i + 3];
 		if(a == 255 || da == 0)
 		{
-			d[i] = r;
-			d[i + 1] = g;
-			d[i + 2] = b;
-			d[i + 3] = a;
+			Set(d, i, r, g, b, a);
 			return;
 		}
 		if(da == 255)
