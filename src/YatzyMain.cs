@@ -94,7 +94,6 @@ public class YatzyMain
 	{
 		if(hasFocus) {
 			YatzyTracker.logEvent("APP_FOCUS&state=ENTER");
-			yatzyController.numResumes++;
 		} else {
 			YatzyTracker.logEvent("APP_FOCUS&state=EXIT");
 		}
@@ -107,7 +106,6 @@ public class YatzyMain
 			yatzyController.onPause();
 		} else {
 			YatzyTracker.logEvent("APP_PAUSE&state=EXIT");
-			// Resumes are counted here and in the focus handler, so one return can count twice.
 			yatzyController.numResumes++;
 		}
 	}
