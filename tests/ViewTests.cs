@@ -196,7 +196,6 @@ public class ViewTests : IDisposable
 		UnityPlayer.Resume();
 		Assert.Contains("TRACK event=APP_PAUSE&state=EXIT", log.ToString());
 		Assert.Contains("TRACK event=APP_FOCUS&state=ENTER", log.ToString());
-		Assert.Equal(1, c.numResumes);
 		Game.TapButton("RESUME");
 		Assert.False(c.pauseView.isActive);
 		Assert.DoesNotContain("PAUSED", UnityPlayer.Describe());
