@@ -21,7 +21,7 @@ public static class ButtonFactory
 
 	public static FButton CreateColorButton(string text, float width, float height, Vector3 color)
 	{
-		O537 painter = new O537();
+		TextureMaker painter = new TextureMaker();
 		// Atlas names include the colour, so each colour gets its own registered textures.
 		string upName = string.Concat(
 			new object[]
@@ -52,9 +52,9 @@ public static class ButtonFactory
 		byte x = (byte)(color.x * 0.5f);
 		byte y = (byte)(color.y * 0.5f);
 		byte z = (byte)(color.z * 0.5f);
-		Texture2D texture2D = painter.O578((int)pixelWidth, (int)pixelHeight, (int)border, (byte)color.x, (byte)color.y, (byte)color.z);
+		Texture2D texture2D = painter.createRaisedBevelTexture((int)pixelWidth, (int)pixelHeight, (int)border, (byte)color.x, (byte)color.y, (byte)color.z);
 		Futile.atlasManager.LoadAtlasFromTexture(upName, texture2D);
-		Texture2D texture2D2 = painter.O585((int)pixelWidth, (int)pixelHeight, (int)border, x, y, z);
+		Texture2D texture2D2 = painter.createPressedBevelTexture((int)pixelWidth, (int)pixelHeight, (int)border, x, y, z);
 		Futile.atlasManager.LoadAtlasFromTexture(downName, texture2D2);
 		FButton button = new FButton(upName, downName);
 		FSprite sprite = button.sprite;

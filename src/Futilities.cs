@@ -15,7 +15,7 @@ public static class Futilities
 	static System.Random random = new System.Random();
 
 	// One pop a sprite, so a new pop stops the last one's tween and starts from the same place.
-	static Dictionary<FSprite, O653> pops = new Dictionary<FSprite, O653>();
+	static Dictionary<FSprite, SpritePop> pops = new Dictionary<FSprite, SpritePop>();
 
 	public static void init()
 	{
@@ -45,16 +45,16 @@ public static class Futilities
 
 	public static void popInSprite(FSprite sprite, float scale)
 	{
-		O653 pop;
+		SpritePop pop;
 		if(!pops.TryGetValue(sprite, out pop))
 		{
-			pop = new O653();
-			pop.O654 = sprite;
-			pop.O655 = sprite.GetPosition();
+			pop = new SpritePop();
+			pop.sprite = sprite;
+			pop.position = sprite.GetPosition();
 			pops[sprite] = pop;
 		}
-		pop.O656 = scale;
-		pop.O662();
+		pop.scale = scale;
+		pop.PopIn();
 	}
 
 	public static void InstantiateTween(FNode node, float duration)

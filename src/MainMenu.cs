@@ -43,8 +43,8 @@ public class MainMenu : YatzyPopupView
 
 		if(!Futile.atlasManager.DoesContainAtlas(prefix))
 		{
-			O537 utils = new O537();
-			Texture2D texture = utils.O563((int)(trueWidth*Futile.resourceScale),(int)(trueHeight*Futile.resourceScale));
+			TextureMaker utils = new TextureMaker();
+			Texture2D texture = utils.createWhiteBoxTexture((int)(trueWidth*Futile.resourceScale),(int)(trueHeight*Futile.resourceScale));
 			Futile.atlasManager.LoadAtlasFromTexture(prefix,texture);	
 		}
 

@@ -242,8 +242,8 @@ public class ScoreCard : FContainer
 		boardWidth = width;
 		y += topMargin / 2.0f;
 		float boardHeight = height - topMargin;
-		O537 painter = new O537();
-		Texture2D image = painter.O635((int)(width * Futile.resourceScale), (int)(boardHeight * Futile.resourceScale));
+		TextureMaker painter = new TextureMaker();
+		Texture2D image = painter.createSideBoardTexture((int)(width * Futile.resourceScale), (int)(boardHeight * Futile.resourceScale));
 		string atlasName = Futilities.addTextureElement("SideBoard", image);
 		FSprite background = new FSprite(atlasName);
 		AddChild(background);
@@ -359,8 +359,8 @@ public class ScoreCard : FContainer
 		// The off-screen X lies just past the right edge of the screen, by half the popup width.
 		scorePopup.hiddenX = screenWidth + popupWidth / 2.0f;
 		AddChild(scorePopup);
-		O537 painter = new O537();
-		Texture2D texture = painter.O549(0, 0, 0, 64);
+		TextureMaker painter = new TextureMaker();
+		Texture2D texture = painter.createColorTexture(0, 0, 0, 64);
 		Futile.atlasManager.LoadAtlasFromTexture("CLEARBOX", texture);
 		dismissButton = new FButton("CLEARBOX");
 		// A translucent box covering the play area, so a tap anywhere dismisses the popup.

@@ -78,11 +78,11 @@ public class ScoreConfirmButton : FContainer
 
 	public void CreateIt(float width,float height)
 	{
-		O537 utils = new O537();
-		Texture2D tex2dBlack = utils.O626((int)(width*Futile.resourceScale),(int)(height*Futile.resourceScale));
+		TextureMaker utils = new TextureMaker();
+		Texture2D tex2dBlack = utils.createBlackBoxTexture((int)(width*Futile.resourceScale),(int)(height*Futile.resourceScale));
 		black = Futilities.addTextureElement("TapToConfirmBlack",tex2dBlack);
 
-		Texture2D tex2dRed = utils.O629((int)(width*Futile.resourceScale),(int)(height*Futile.resourceScale));
+		Texture2D tex2dRed = utils.createRedBoxTexture((int)(width*Futile.resourceScale),(int)(height*Futile.resourceScale));
 		red = Futilities.addTextureElement("TapToConfirmRed",tex2dRed);
 
 		touchHere = new FSprite("taptoconfirm");

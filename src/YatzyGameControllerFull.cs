@@ -482,8 +482,8 @@ public class YatzyGameControllerFull
 		scoreCard.BuildPopup(widthForGrid, screenWidth, screenHeight);
 		container.AddChild(scoreCard);
 
-		O537 textureMaker = new O537();
-		Texture2D optionsTexture = textureMaker.O566((int)(widthForGrid*Futile.resourceScale), (int)(optionsButtonHeight*Futile.resourceScale));
+		TextureMaker textureMaker = new TextureMaker();
+		Texture2D optionsTexture = textureMaker.createButtonTexture((int)(widthForGrid*Futile.resourceScale), (int)(optionsButtonHeight*Futile.resourceScale));
 		string optionsElementName = Futilities.addTextureElement("OptionButton", optionsTexture);
 		FButton optionsButton = new FButton(optionsElementName, optionsElementName);
 		optionsButton.sprite.width = widthForGrid;

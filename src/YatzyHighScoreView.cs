@@ -49,8 +49,8 @@ public class YatzyHighScoreView : YatzyPopupView
 		// later calls reuse it.
 		string elementName = "TheCycleButton" + buttonWidth + buttonHeight;
 		if(!Futile.atlasManager.DoesContainElementWithName(elementName)) {
-			O537 textureMaker = new O537();
-			Texture2D buttonTexture = textureMaker.O546((int)(buttonWidth*Futile.resourceScale), (int)(buttonHeight*Futile.resourceScale));
+			TextureMaker textureMaker = new TextureMaker();
+			Texture2D buttonTexture = textureMaker.createRoundedTexture((int)(buttonWidth*Futile.resourceScale), (int)(buttonHeight*Futile.resourceScale));
 			Futile.atlasManager.LoadAtlasFromTexture(elementName, buttonTexture);
 		}
 		FButton aButton = new FButton(elementName);

@@ -7,11 +7,11 @@ using System.Collections.Generic;
 /// </summary>
 public class YatzyHighScores
 {
-	O673 saveData;
+	YatzySaveData saveData;
 
 	public YatzyHighScores()
 	{
-		saveData = new O673();
+		saveData = new YatzySaveData();
 		// Set before init, so a value loaded by init would replace this zero.
 		setAllTimeHighScore(0);
 		saveData.init("HIGHSCORE", "highscore.txt", null);
@@ -19,13 +19,13 @@ public class YatzyHighScores
 
 	public long getAllTimeHighScore()
 	{
-		long score = saveData.O688("ALLTIME");
+		long score = saveData.getLong("ALLTIME");
 		return score;
 	}
 
 	public void setAllTimeHighScore(long score)
 	{
-		saveData.O685("ALLTIME", score);
+		saveData.setLong("ALLTIME", score);
 		Debug.Log("Setting all time high score! of " + score);
 	}
 
@@ -49,9 +49,9 @@ public class YatzyHighScores
 		}
 		Debug.Log("ADD HIGH SCORE " + timeStamp + " = " + score);
 		// Two scores in the same second share a key, and the later one overwrites the earlier.
-		saveData.O685("" + timeStamp, score);
+		saveData.setLong("" + timeStamp, score);
 		removeOldScores();
-		saveData.O690();
+		saveData.save();
 	}
 
 	/// <summary>
@@ -70,7 +70,7 @@ public class YatzyHighScores
 
 	public void removeOldScores()
 	{
-		List<string> keys = saveData.O679();
+		List<string> keys = saveData.getKeys();
 		foreach(string key in keys) {
 			if(key != "ALLTIME") {
 				long timeStamp = long.Parse(key);
@@ -79,7 +79,7 @@ public class YatzyHighScores
 				if(age > 32) {
 					// Removing entries while iterating works only if getKeys returns a separate
 					// copy of the keys.
-					saveData.O678.Remove(key);
+					saveData.data.Remove(key);
 				}
 			}
 		}
@@ -88,9 +88,9 @@ public class YatzyHighScores
 	public long getBestScore(int numDays)
 	{
 		long best = 0;
-		List<string> keys = saveData.O679();
+		List<string> keys = saveData.getKeys();
 		foreach(string key in keys) {
-			long score = saveData.O688(key);
+			long score = saveData.getLong(key);
 			if(key != "ALLTIME") {
 				long timeStamp = long.Parse(key);
 				long age = getAgeInDays(timeStamp);
@@ -108,9 +108,9 @@ public class YatzyHighScores
 	{
 		long numScores = 0;
 		long totalScore = 0;
-		List<string> keys = saveData.O679();
+		List<string> keys = saveData.getKeys();
 		foreach(string key in keys) {
-			long score = saveData.O688(key);
+			long score = saveData.getLong(key);
 			if(key != "ALLTIME") {
 				long timeStamp = long.Parse(key);
 				long age = getAgeInDays(timeStamp);
@@ -147,9 +147,9 @@ public class YatzyHighScores
 
 	public void logAllScores()
 	{
-		List<string> keys = saveData.O679();
+		List<string> keys = saveData.getKeys();
 		foreach(string key in keys) {
-			long score = saveData.O688(key);
+			long score = saveData.getLong(key);
 			if(key == "ALLTIME") {
 				Debug.Log("ALL TIME HIGH SCORE = " + score);
 			} else {

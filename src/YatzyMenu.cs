@@ -38,8 +38,8 @@ public class YatzyMenu : FContainer
 		this.x = widthForGrid + widthForBoard/2;
 		this.y = rectangleHeight/2;
 
-		O537 textureMaker = new O537();
-		Texture2D clearTexture = textureMaker.O549(200, 0, 0, 0);
+		TextureMaker textureMaker = new TextureMaker();
+		Texture2D clearTexture = textureMaker.createColorTexture(200, 0, 0, 0);
 		Futile.atlasManager.LoadAtlasFromTexture("CLEARBOXX", clearTexture);
 
 		clearBoxButton = new FButton("CLEARBOXX");

@@ -5,7 +5,7 @@ using UnityEngine;
 /// </summary>
 public class YatzyOptionsView : YatzyPopupView
 {
-	O644 debugMenu;
+	DebugMenu debugMenu;
 
 	public YatzyOptionsView(YatzyGameControllerFull controller) : base(controller)
 	{
@@ -23,7 +23,7 @@ public class YatzyOptionsView : YatzyPopupView
 		y = height/2.0f;
 		createBackground(width*0.75f, height);
 
-		debugMenu = new O644(gameController);
+		debugMenu = new DebugMenu(gameController);
 		debugMenu.createView(width, height);
 
 		// Seven rows share the panel height, each button 0.8 of its row. The views are looked up
@@ -57,6 +57,6 @@ public class YatzyOptionsView : YatzyPopupView
 	void OnPressDebug(FButton button)
 	{
 		YatzySoundSpiderMan.playClick();
-		debugMenu.O647();
+		debugMenu.show();
 	}
 }

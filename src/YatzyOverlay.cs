@@ -13,8 +13,8 @@ public class YatzyOverlay : FContainer
 
 	public void create(float width, float height)
 	{
-		O537 textureMaker = new O537();
-		string elementName = Futilities.addTextureElement("OverlayBlack", textureMaker.O549(0, 0, 0, 255));
+		TextureMaker textureMaker = new TextureMaker();
+		string elementName = Futilities.addTextureElement("OverlayBlack", textureMaker.createColorTexture(0, 0, 0, 255));
 		blackSprite = new FSprite(elementName);
 		blackSprite.width = width;
 		blackSprite.height = height;

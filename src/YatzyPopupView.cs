@@ -32,8 +32,8 @@ public class YatzyPopupView : FContainer
 	{
 		string elementName = "PopupBackground" + width + "x" + height;
 		if(!Futile.atlasManager.DoesContainElementWithName(elementName)) {
-			O537 textureMaker = new O537();
-			Texture2D texture = textureMaker.O611((int)(width*Futile.resourceScale), (int)(height*Futile.resourceScale));
+			TextureMaker textureMaker = new TextureMaker();
+			Texture2D texture = textureMaker.createPanelTexture((int)(width*Futile.resourceScale), (int)(height*Futile.resourceScale));
 			Futilities.addTextureElement(elementName, texture);
 		}
 		FSprite background = new FSprite(elementName);

@@ -8,7 +8,7 @@ public static class YatzyTracker
 
 	public static void init()
 	{
-		deviceDigest = O667.O671();
+		deviceDigest = DeviceId.getDigest();
 	}
 
 	public static void startSession()

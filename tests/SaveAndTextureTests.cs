@@ -15,17 +15,17 @@ public class SaveAndTextureTests
 	/// <summary>
 	/// Save data as the game's code uses it: a subclass sets its defaults; printAllValues tells that a remote load ended.
 	/// </summary>
-	class Settings : O673
+	class Settings : YatzySaveData
 	{
 		public bool extraKey;
 		public bool loadEnded;
 
 		public override void setAllDefaultValues()
 		{
-			O685("A", 1);
-			O680("B", 0.5);
+			setLong("A", 1);
+			setDouble("B", 0.5);
 			if(extraKey) {
-				O685("D", 9);
+				setLong("D", 9);
 			}
 		}
 
@@ -75,7 +75,7 @@ public class SaveAndTextureTests
 		Stopwatch clock = Stopwatch.StartNew();
 		while(!data.loadEnded) {
 			Assert.True(clock.Elapsed < TimeSpan.FromSeconds(5), "the remote load did not end");
-			data.O699();
+			data.update();
 			Thread.Sleep(10);
 		}
 	}
@@ -99,17 +99,17 @@ public class SaveAndTextureTests
 		string folder = Game.UseNewSaveFolder();
 		Settings first = Open();
 		Assert.True(File.Exists(Path.Combine(folder, "settings.txt")));
-		Assert.Equal(1, first.O688("A"));
+		Assert.Equal(1, first.getLong("A"));
 
-		first.O685("A", 7);
-		first.O680("B", 2.25);
-		first.O690();
+		first.setLong("A", 7);
+		first.setDouble("B", 2.25);
+		first.save();
 		Settings second = Open(extraKey: true);
 
-		Assert.Equal(7, second.O688("A"));
-		Assert.Equal(2.25, second.O683("B"));
-		Assert.Equal(9, second.O688("D"));
-		Assert.Throws<KeyNotFoundException>(() => second.O688("missing"));
+		Assert.Equal(7, second.getLong("A"));
+		Assert.Equal(2.25, second.getDouble("B"));
+		Assert.Equal(9, second.getLong("D"));
+		Assert.Throws<KeyNotFoundException>(() => second.getLong("missing"));
 	}
 
 	[Fact]
@@ -117,47 +117,47 @@ public class SaveAndTextureTests
 	{
 		string folder = Game.UseNewSaveFolder();
 		Settings local = Open();
-		local.O680("B", 3.5);
-		local.O690();
+		local.setDouble("B", 3.5);
+		local.save();
 
 		Settings remote = Open(Serve("200 OK", "A=8\nC=12\n", out Task served));
 		PollUntilLoaded(remote);
 		Assert.True(served.Wait(5000));
-		Assert.Equal(8, remote.O688("A"));
-		Assert.Equal(3.5, remote.O683("B"));
-		Assert.Equal(12, remote.O688("C"));
-		Assert.Equal(12, Open().O688("C"));
+		Assert.Equal(8, remote.getLong("A"));
+		Assert.Equal(3.5, remote.getDouble("B"));
+		Assert.Equal(12, remote.getLong("C"));
+		Assert.Equal(12, Open().getLong("C"));
 
 		string saved = File.ReadAllText(Path.Combine(folder, "settings.txt"));
 		Settings failed = Open(Serve("404 Not Found", "A=99\n", out served));
 		PollUntilLoaded(failed);
 		Assert.True(served.Wait(5000));
-		Assert.Equal(8, failed.O688("A"));
+		Assert.Equal(8, failed.getLong("A"));
 		Assert.Equal(saved, File.ReadAllText(Path.Combine(folder, "settings.txt")));
 	}
 
 	[Fact]
 	public void PaintersGiveTexturesOfTheAskedSizeWithTheirLayersInPlace()
 	{
-		O537 painter = new O537();
+		TextureMaker painter = new TextureMaker();
 
-		Texture2D rounded = painter.O563(40, 20);
+		Texture2D rounded = painter.createWhiteBoxTexture(40, 20);
 		Assert.Equal((40, 20), (rounded.width, rounded.height));
 		AssertColor(0, 0, 0, 0, At(rounded, 0, 0));
 		AssertColor(0, 0, 0, 0, At(rounded, 39, 19));
 		AssertColor(255, 255, 255, 255, At(rounded, 20, 10));
 
-		Texture2D gradient = painter.O554(255, 0, 0, 255, 0, 0, 255, 255);
+		Texture2D gradient = painter.createGradientTexture(255, 0, 0, 255, 0, 0, 255, 255);
 		AssertColor(255, 0, 0, 255, At(gradient, 10, 0));
 		AssertColor(0, 0, 255, 255, At(gradient, 10, gradient.height - 1));
 
-		// O611 at 100x100: the green panel lies 15 in from each side; the grey gloss covers its top 45 rows.
-		Texture2D layered = painter.O611(100, 100);
+		// createPanelTexture at 100x100: the green panel lies 15 in from each side; the grey gloss covers its top 45 rows.
+		Texture2D layered = painter.createPanelTexture(100, 100);
 		Assert.Equal((100, 100), (layered.width, layered.height));
 		AssertColor(0, 165, 80, 255, At(layered, 50, 75));
 
-		// O603 at 100: a black disc, a half-colour ring 3 to 6 in, the full colour inside.
-		Texture2D disc = painter.O603(100, 200, 100, 50);
+		// createRingedDiscTexture at 100: a black disc, a half-colour ring 3 to 6 in, the full colour inside.
+		Texture2D disc = painter.createRingedDiscTexture(100, 200, 100, 50);
 		Assert.Equal((100, 100), (disc.width, disc.height));
 		AssertColor(0, 0, 0, 0, At(disc, 0, 0));
 		AssertColor(0, 0, 0, 255, At(disc, 50, 1));
@@ -209,13 +209,13 @@ public class SaveAndTextureTests
 		Assert.Equal(10, new IntRect(200, 40).ScaledMaxSide(0.05f));
 		Assert.Equal(1, new IntRect(10, 4).ScaledMaxSide(0.01f));
 
-		O673 data = new O673();
-		data.O685("long", 5);
-		data.O680("double", 2.0);
-		data.O678["int"] = 3;
-		Assert.Equal(5.0, data.O683("long"));
-		Assert.Equal(2, data.O688("double"));
-		Assert.Equal(3, data.O688("int"));
-		Assert.Equal(3.0, data.O683("int"));
+		YatzySaveData data = new YatzySaveData();
+		data.setLong("long", 5);
+		data.setDouble("double", 2.0);
+		data.data["int"] = 3;
+		Assert.Equal(5.0, data.getDouble("long"));
+		Assert.Equal(2, data.getLong("double"));
+		Assert.Equal(3, data.getLong("int"));
+		Assert.Equal(3.0, data.getDouble("int"));
 	}
 }

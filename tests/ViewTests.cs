@@ -163,7 +163,7 @@ public class ViewTests : IDisposable
 	public void DebugShowsTheDeviceIdItsDigestAndHashAndCloses()
 	{
 		YatzyGameControllerFull c = Game.Start();
-		O644 debugMenu = Game.Field<O644>(c.optionsView, "debugMenu");
+		DebugMenu debugMenu = Game.Field<DebugMenu>(c.optionsView, "debugMenu");
 		Game.TapButton("OPTIONS");
 
 		Game.TapButton("DEBUG");
@@ -171,9 +171,9 @@ public class ViewTests : IDisposable
 		Assert.True(debugMenu.isActive);
 		string front = Front();
 		Assert.Contains("label \"DEBUG MENU\\n", front);
-		Assert.Contains("DEVICE ID: " + O667.O670() + "\\n", front);
-		Assert.Contains("DIGEST: " + O667.O671() + "\\n", front);
-		Assert.Contains("HASH: " + O667.O672() + "\\n", front);
+		Assert.Contains("DEVICE ID: " + DeviceId.getId() + "\\n", front);
+		Assert.Contains("DIGEST: " + DeviceId.getDigest() + "\\n", front);
+		Assert.Contains("HASH: " + DeviceId.getHash() + "\\n", front);
 
 		Game.TapButton("CLOSE");
 		Assert.False(debugMenu.isActive);

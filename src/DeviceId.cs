@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class O667  {
+public class DeviceId  {
 
 
 	
@@ -14,13 +14,13 @@ public class O667  {
 	static string cachedIdDigest;
 	
 	 
-	public static string O670() {
+	public static string getId() {
 		return SystemInfo.deviceUniqueIdentifier;
 	}
 	
 	
 	
-	public static string O671() {
+	public static string getDigest() {
 		if(cachedIdDigest==null)
 		{
 			cachedIdDigest= Futilities.getDigest(SystemInfo.deviceUniqueIdentifier);
@@ -30,7 +30,7 @@ public class O667  {
 	}
 	
 	
-	public static int O672()
+	public static int getHash()
 	{
 		if(cachedIdHash==-1) 
 		{

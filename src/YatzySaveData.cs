@@ -2,56 +2,56 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
  
-public class O673
+public class YatzySaveData
 {
 	
-	public string O674;
-	public string O675;
-	public string O677 = "NOT_ASSIGNED";
+	public string filePath;
+	public string remoteSource;
+	public string name = "NOT_ASSIGNED";
 	
-	public Dictionary<string,object> O678;
+	public Dictionary<string,object> data;
 	
 	 
 	
-	private O1096 remoteLoader;
+	private RemoteLoader remoteLoader;
 	
 	
-	public O673()
+	public YatzySaveData()
 	{
-		O678 = new Dictionary<string,object>();
+		data = new Dictionary<string,object>();
 	}
 	
-	public List<string> O679()
+	public List<string> getKeys()
 	{
-		List<string> list = new List<string>(O678.Keys);
+		List<string> list = new List<string>(data.Keys);
 		return list;
 	}
 	
 	
-	public void O680(string k,double v)
+	public void setDouble(string k,double v)
 	{
-		O678[k] = v;
+		data[k] = v;
 	}
 	
-	public double O683(string k)
+	public double getDouble(string k)
 	{
 	 
 		// Throws if the key is absent; Convert handles values stored as other numeric types.
-		return Convert.ToDouble(O678[k]);
+		return Convert.ToDouble(data[k]);
 	}
 	
 	
-	public void O685(string k,long v)
+	public void setLong(string k,long v)
 	{
-		O678[k] = v;
+		data[k] = v;
 	}
 	
 	
 	
-	public long O688(string k)
+	public long getLong(string k)
 	{
 		 	
-		return Convert.ToInt64(O678[k]);
+		return Convert.ToInt64(data[k]);
 	}
 	
 	 
@@ -65,17 +65,17 @@ public class O673
 	}
 	
 	
-	public void O690()
+	public void save()
 	{
 		if (Application.isWebPlayer == true)
 			return;
 		
-		Futilities.saveDictionary(O678, O674);
+		Futilities.saveDictionary(data, filePath);
 	}
 	
 	
 	
-	public void O691(string fileName)
+	public void load(string fileName)
 	{
 		
 		if (Application.isWebPlayer == true)
@@ -85,55 +85,55 @@ public class O673
 		if( !Futilities.fileExists(fileName))
 		{
 			// With no saved file, the current defaults are written out at once.
-			O690();
+			save();
 			return;
 		}
 		
 		// Values loaded from the file are merged with the defaults already set, so keys the file
 		// lacks keep their defaults.
-		O678 = Futilities.loadDictionary(O678, fileName);
+		data = Futilities.loadDictionary(data, fileName);
 	}
 	
 	
 	
 	
-	public void O693(string remoteSource)
+	public void loadRemote(string remoteSource)
 	{
 	
-		O675 = remoteSource;
+		this.remoteSource = remoteSource;
  
-		remoteLoader = new O1096();
-		remoteLoader.O1100(remoteSource);
+		remoteLoader = new RemoteLoader();
+		remoteLoader.Load(remoteSource);
 	}
 	
 	
-	public void O695()
+	public void reloadRemote()
 	{
-		if(O675!=null)
-			O693(O675);
+		if(remoteSource!=null)
+			loadRemote(remoteSource);
 	}
 	
 	
 	public void init(string name,string fileName,string remoteSource)
 	{
 
-		O677 = name;
-		O674 = Futilities.getFilePath(fileName);
+		this.name = name;
+		filePath = Futilities.getFilePath(fileName);
 		
-		Debug.Log("FILENAME = " + O674);
+		Debug.Log("FILENAME = " + filePath);
 		
 		
-		O675 = remoteSource;
+		this.remoteSource = remoteSource;
 		
 		// Order: defaults, then the local file, then the remote load, so each later source
 		// overrides the earlier one.
 		setAllDefaultValues();
 		
-		O691(O674);
+		load(filePath);
 
 		
 		if(remoteSource!=null)
-		O693(remoteSource);
+		loadRemote(remoteSource);
 
 	}
 	
@@ -141,24 +141,24 @@ public class O673
 	/// Meant to be polled; after the load finishes, the loader is dropped whether it failed or not,
 	/// so this runs once per load.
 	/// </summary>
-	public void O699()
+	public void update()
 	{
 		
 		if (remoteLoader != null)
 		{
-			if (remoteLoader.O1102())
+			if (remoteLoader.IsDone())
 			{
-				if( !remoteLoader.O1103())
+				if( !remoteLoader.HasFailed())
 				{
-					string response = remoteLoader.O1105();
+					string response = remoteLoader.GetText();
 					
 					Dictionary<string, object> remoteValues = Futilities.parseDictionary(response);
 					
 					// Remote values are merged and saved locally right away, so they last across
 					// restarts.
-					O678 = Futilities.mergeDictionaries(O678,remoteValues);
+					data = Futilities.mergeDictionaries(data,remoteValues);
 					
-					O690();
+					save();
 				}
 
 				 

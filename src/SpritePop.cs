@@ -1,24 +1,24 @@
 using System;
 using UnityEngine;
 
-public class O653
+public class SpritePop
 {
-    public FSprite O654;
-    public Vector2 O655;
-    public float O656;
-    public float O657 = 5f;
+    public FSprite sprite;
+    public Vector2 position;
+    public float scale;
+    public float rise = 5f;
     Tween tween;
 	// Use this for initialization
-	public O653 (){
-        this.O655 = new Vector2(0f, 0f);
+	public SpritePop (){
+        this.position = new Vector2(0f, 0f);
 
-        this.O656 = 1f;
+        this.scale = 1f;
 	}
 
  
     private void Hide()
     {
-        this.O654.isVisible = false;
+        this.sprite.isVisible = false;
     }
     private void FadeOut()
     {
@@ -26,7 +26,7 @@ public class O653
         // Alpha is tweened to -1, not 0, so it reaches zero at about half the 2-second run, after
         // the 1-second delay.
         tweenConfig.floatProp("alpha", -1f, false);
-        tweenConfig.floatProp("y", this.O657, true);
+        tweenConfig.floatProp("y", this.rise, true);
         tweenConfig.setEaseType(EaseType.Linear);
         tweenConfig.onComplete(new System.Action<AbstractTween>(this.OnFadeOutComplete));
         tweenConfig.setDelay(1f);
@@ -35,31 +35,31 @@ public class O653
         {
             this.tween.destroy();
         }
-        this.tween = Go.to(this.O654, 2f, tweenConfig);
+        this.tween = Go.to(this.sprite, 2f, tweenConfig);
     }
-    public void O661()
+    public void HideSprite()
     {
-        this.O654.isVisible = false;
+        this.sprite.isVisible = false;
     }
-    public void O662()
+    public void PopIn()
     {
-        this.O654.isVisible = false;
-        this.O654.x = this.O655.x;
-        this.O654.y = this.O655.y;
-        // Starts at 1.5 times the resting scale and bounces back to O656 within 0.2 seconds, then
-        // fades out.
-        this.O654.scale = this.O656 * 1.5f;
-        this.O654.alpha = 1f;
-        this.O654.isVisible = true;
+        this.sprite.isVisible = false;
+        this.sprite.x = this.position.x;
+        this.sprite.y = this.position.y;
+        // Starts at 1.5 times the resting scale and bounces back to it within 0.2 seconds, then fades
+        // out.
+        this.sprite.scale = this.scale * 1.5f;
+        this.sprite.alpha = 1f;
+        this.sprite.isVisible = true;
         TweenConfig tweenConfig = new TweenConfig();
-        tweenConfig.floatProp("scale", this.O656, false);
+        tweenConfig.floatProp("scale", this.scale, false);
         tweenConfig.setEaseType(EaseType.BounceIn);
         tweenConfig.onComplete(new System.Action<AbstractTween>(this.OnPopInComplete));
         if (this.tween != null)
         {
             this.tween.destroy();
         }
-        this.tween = Go.to(this.O654, 0.2f, tweenConfig);
+        this.tween = Go.to(this.sprite, 0.2f, tweenConfig);
     }
     private void OnFadeOutComplete(AbstractTween completedTween)
     {

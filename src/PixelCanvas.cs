@@ -2,23 +2,23 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// RGBA canvas that O537 paints with: four bytes a pixel, rows from the top down (origin top-left,
-/// y down). Zero or negative sizes make an empty canvas.
+/// RGBA canvas that TextureMaker paints with: four bytes a pixel, rows from the top down (origin
+/// top-left, y down). Zero or negative sizes make an empty canvas.
 /// </summary>
-public class O1106
+public class PixelCanvas
 {
 	int w;
 	int h;
 	byte[] p;
 
-	public O1106(int width, int height)
+	public PixelCanvas(int width, int height)
 	{
 		w = Math.Max(width, 0);
 		h = Math.Max(height, 0);
 		p = new byte[w * h * 4];
 	}
 
-	public void O1112(byte r, byte g, byte b, byte a)
+	public void Fill(byte r, byte g, byte b, byte a)
 	{
 		for(int i = 0; i < p.Length; i += 4)
 		{
@@ -26,12 +26,12 @@ public class O1106
 		}
 	}
 
-	public void O1117(byte r1, byte g1, byte b1, byte r2, byte g2, byte b2)
+	public void FillGradient(byte r1, byte g1, byte b1, byte r2, byte g2, byte b2)
 	{
 		Gradient(r1, g1, b1, 255, r2, g2, b2, 255, false);
 	}
 
-	public void O1132(byte r1, byte g1, byte b1, byte a1, byte r2, byte g2, byte b2, byte a2)
+	public void BlendGradient(byte r1, byte g1, byte b1, byte a1, byte r2, byte g2, byte b2, byte a2)
 	{
 		Gradient(r1, g1, b1, a1, r2, g2, b2, a2, true);
 	}
@@ -108,7 +108,7 @@ public class O1106
 	/// Clears the pixels whose centres lie outside a quarter circle in each corner. The radius is
 	/// held to half the shorter side, so a short strip keeps a pill shape.
 	/// </summary>
-	public void O1145(int radius)
+	public void RoundCorners(int radius)
 	{
 		int r = Math.Min(radius, Math.Min(w, h) / 2);
 		float rr = (float)r * r;
@@ -134,12 +134,12 @@ public class O1106
 		Array.Clear(p, (y * w + x) * 4, 4);
 	}
 
-	public void O1128(O1106 other, int x, int y)
+	public void BlendImage(PixelCanvas other, int x, int y)
 	{
 		Place(other, x, y, true);
 	}
 
-	public void O1124(O1106 other, int x, int y)
+	public void CopyImage(PixelCanvas other, int x, int y)
 	{
 		Place(other, x, y, false);
 	}
@@ -147,7 +147,7 @@ public class O1106
 	/// <summary>
 	/// Puts other's pixels over this at x,y, blended or copied, clipped to this canvas.
 	/// </summary>
-	void Place(O1106 other, int x, int y, bool blend)
+	void Place(PixelCanvas other, int x, int y, bool blend)
 	{
 		int x0 = Math.Max(x, 0);
 		int x1 = Math.Min(x + other.w, w);
@@ -175,7 +175,7 @@ public class O1106
 		}
 	}
 
-	public Texture2D O1147()
+	public Texture2D ToTexture()
 	{
 		Color32[] pixels = new Color32[w * h];
 		for(int y = 0; y < h; y++)

@@ -2,15 +2,15 @@ using System.Net.Http;
 using System.Threading.Tasks;
 
 /// <summary>
-/// Loads a text file over HTTP without blocking; O673 polls it each frame.
+/// Loads a text file over HTTP without blocking; YatzySaveData polls it each frame.
 /// </summary>
-public class O1096
+public class RemoteLoader
 {
 	static readonly HttpClient client = new HttpClient();
 
 	Task<string> load;
 
-	public void O1100(string url)
+	public void Load(string url)
 	{
 		load = Get(url);
 	}
@@ -25,17 +25,17 @@ public class O1096
 		}
 	}
 
-	public bool O1102()
+	public bool IsDone()
 	{
 		return load.IsCompleted;
 	}
 
-	public bool O1103()
+	public bool HasFailed()
 	{
 		return load.IsFaulted || load.IsCanceled;
 	}
 
-	public string O1105()
+	public string GetText()
 	{
 		return load.Result;
 	}

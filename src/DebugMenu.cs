@@ -1,15 +1,15 @@
 using UnityEngine;
 
-public class O644 : YatzyPopupView
+public class DebugMenu : YatzyPopupView
 {
 
 
-	public O644(YatzyGameControllerFull k) : base(k)
+	public DebugMenu(YatzyGameControllerFull k) : base(k)
 	{
 		
 	}
 	
-	public void O646()
+	public void tweenInFromBottom()
 	{
 		
 		float ll=y;
@@ -25,21 +25,21 @@ public class O644 : YatzyPopupView
 		p.setEaseType(EaseType.BackIn);
 		Go.to (this,0.5f,p);
 	}
-	public void O647()
+	public void show()
 	{
 		
 		// The tween runs before showPopup is called.
-		O646();
+		tweenInFromBottom();
 		
 		showPopup();
 	}
 	
 	
 	
-	public string O648()
+	public string getText()
 	{
 		string text = "DEBUG MENU\n";
-		text += O1002.O1008();
+		text += DebugInfo.getText();
 		return text;
 	}
 	
@@ -62,7 +62,7 @@ public class O644 : YatzyPopupView
 
 		float delta34 =h*.1f;
 		
- string s4 = O648();
+ string s4 = getText();
 		
 		FLabel tf2 = new FLabel ("HelveticaStroke","M");
 		float vf = 32;
@@ -90,7 +90,7 @@ public class O644 : YatzyPopupView
 		eee2.x = 0;
 		eee2.y = -h/2+delta34;
 		 
-		 eee2.SignalRelease += O651;
+		 eee2.SignalRelease += OnPressClose;
 		AddChild(eee2);
 
 		
@@ -99,7 +99,7 @@ public class O644 : YatzyPopupView
 		
 	}
 	
-	public void O651(FButton button)
+	public void OnPressClose(FButton button)
 	{
 
 		hidePopup();
