@@ -52,10 +52,10 @@ public static class ButtonFactory
 		byte x = (byte)(color.x * 0.5f);
 		byte y = (byte)(color.y * 0.5f);
 		byte z = (byte)(color.z * 0.5f);
-		Texture2D texture2D = painter.createRaisedBevelTexture((int)pixelWidth, (int)pixelHeight, (int)border, (byte)color.x, (byte)color.y, (byte)color.z);
-		Futile.atlasManager.LoadAtlasFromTexture(upName, texture2D);
-		Texture2D texture2D2 = painter.createPressedBevelTexture((int)pixelWidth, (int)pixelHeight, (int)border, x, y, z);
-		Futile.atlasManager.LoadAtlasFromTexture(downName, texture2D2);
+		Texture2D upTexture = painter.createRaisedBevelTexture((int)pixelWidth, (int)pixelHeight, (int)border, (byte)color.x, (byte)color.y, (byte)color.z);
+		Futile.atlasManager.LoadAtlasFromTexture(upName, upTexture);
+		Texture2D downTexture = painter.createPressedBevelTexture((int)pixelWidth, (int)pixelHeight, (int)border, x, y, z);
+		Futile.atlasManager.LoadAtlasFromTexture(downName, downTexture);
 		FButton button = new FButton(upName, downName);
 		FSprite sprite = button.sprite;
 		// The sprite is sized in points, while the texture was drawn at resourceScale pixels.

@@ -4,7 +4,7 @@ public class DebugMenu : YatzyPopupView
 {
 
 
-	public DebugMenu(YatzyGameControllerFull k) : base(k)
+	public DebugMenu(YatzyGameControllerFull controller) : base(controller)
 	{
 		
 	}
@@ -12,18 +12,18 @@ public class DebugMenu : YatzyPopupView
 	public void tweenInFromBottom()
 	{
 		
-		float ll=y;
+		float desY=y;
 		// The menu is moved below the screen and then tweened back to where it was.
 		y = -Futile.screen.pixelHeight/2;
 
 		
-		TweenConfig p=new TweenConfig();
+		TweenConfig tweenConfig=new TweenConfig();
 
 
-		p.floatProp("y",ll,false);
+		tweenConfig.floatProp("y",desY,false);
 		
-		p.setEaseType(EaseType.BackIn);
-		Go.to (this,0.5f,p);
+		tweenConfig.setEaseType(EaseType.BackIn);
+		Go.to (this,0.5f,tweenConfig);
 	}
 	public void show()
 	{
@@ -50,48 +50,47 @@ public class DebugMenu : YatzyPopupView
 		
 		base.createView (width,height);
 		
-		float h = height;
 		
 		x = width/2;
 		y = height/2;
 		 
-		FSprite s=createBackground (width,height);
+		FSprite background=createBackground (width,height);
 
-		s.color = new Color (.0f,.6f,.0f );
+		background.color = new Color (.0f,.6f,.0f );
 		
 
-		float delta34 =h*.1f;
+		float buttonHeight =height*.1f;
 		
- string s4 = getText();
+ string text = getText();
 		
-		FLabel tf2 = new FLabel ("HelveticaStroke","M");
-		float vf = 32;
+		FLabel label = new FLabel ("HelveticaStroke","M");
+		float numLines = 32;
 
 
 		// The font scale makes one glyph line about 1/32 of the panel height.
-		float jk =height/vf;
+		float lineHeight =height/numLines;
 
 
-		tf2.scale =( jk/tf2.textRect.height);
+		label.scale =( lineHeight/label.textRect.height);
 
 		// Top-left anchor, so the text begins at the panel's top-left corner.
-		tf2.SetAnchor (0,1);
-		tf2.x = -(width/2)    ;
-		tf2.y = height/2;
+		label.SetAnchor (0,1);
+		label.x = -(width/2)    ;
+		label.y = height/2;
 		 
 
 
-		 AddChild(tf2);
+		 AddChild(label);
 		
-		tf2.text = s4;
+		label.text = text;
 		
 		
-		FButton eee2 = ButtonFactory.CreateImageButton("CLOSE",delta34,.6f);
-		eee2.x = 0;
-		eee2.y = -h/2+delta34;
+		FButton closeButton = ButtonFactory.CreateImageButton("CLOSE",buttonHeight,.6f);
+		closeButton.x = 0;
+		closeButton.y = -height/2+buttonHeight;
 		 
-		 eee2.SignalRelease += OnPressClose;
-		AddChild(eee2);
+		 closeButton.SignalRelease += OnPressClose;
+		AddChild(closeButton);
 
 		
 		// Set last so it overrides whatever the base createView set.

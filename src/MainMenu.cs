@@ -39,16 +39,16 @@ public class MainMenu : YatzyPopupView
 	/// </summary>
 	public FButton MakeButton(string str,float trueWidth,float trueHeight)
 	{
-		string prefix = "TheCycleButton" + trueWidth + trueHeight;
+		string atlasName = "TheCycleButton" + trueWidth + trueHeight;
 
-		if(!Futile.atlasManager.DoesContainAtlas(prefix))
+		if(!Futile.atlasManager.DoesContainAtlas(atlasName))
 		{
-			TextureMaker utils = new TextureMaker();
-			Texture2D texture = utils.createWhiteBoxTexture((int)(trueWidth*Futile.resourceScale),(int)(trueHeight*Futile.resourceScale));
-			Futile.atlasManager.LoadAtlasFromTexture(prefix,texture);	
+			TextureMaker textureMaker = new TextureMaker();
+			Texture2D texture = textureMaker.createWhiteBoxTexture((int)(trueWidth*Futile.resourceScale),(int)(trueHeight*Futile.resourceScale));
+			Futile.atlasManager.LoadAtlasFromTexture(atlasName,texture);	
 		}
 
-		FButton button = new FButton(prefix);
+		FButton button = new FButton(atlasName);
 		button.AddLabel("HelveticaStroke",str,new Color(1f,1f,1f));
 		// The label is scaled so that its text fills 40% of the button height.
 		button.label.scale = (trueHeight / button.label.textRect.height) * 0.4f;
@@ -66,55 +66,55 @@ public class MainMenu : YatzyPopupView
 		FSprite sprite = createBackground(width,height);
 		sprite.color = new UnityEngine.Color(0f,0.6f,0f);
 
-		ButtonColumn builder = new ButtonColumn(gameController);
+		ButtonColumn column = new ButtonColumn(gameController);
 
 		// The panel height is split into ninths. Each button is one ninth tall and seven ninths
 		// wide, and rows are 1.2 ninths apart.
-		float yi = height / 9.0f;
-		float elementWidth = yi * 7f;
+		float buttonHeight = height / 9.0f;
+		float elementWidth = buttonHeight * 7f;
 
-		FButton s1 = MakeButton("SINGLE PLAYER",elementWidth,yi);
+		FButton s1 = MakeButton("SINGLE PLAYER",elementWidth,buttonHeight);
 		s1.SetColors(new UnityEngine.Color(0f,0.5f,1f),new UnityEngine.Color(1f,1f,1f));
 		s1.SignalPress += SinglePlayer;
-		builder.AddChild(s1);
+		column.AddChild(s1);
 
-		FButton s2 = MakeButton("YOU vs COMPUTER",elementWidth,yi);
+		FButton s2 = MakeButton("YOU vs COMPUTER",elementWidth,buttonHeight);
 		s2.SetColors(new UnityEngine.Color(0f,1f,0.5f),new UnityEngine.Color(1f,1f,1f));
 		s2.SignalPress += VersusComputer;
-		builder.AddChild(s2);
+		column.AddChild(s2);
 
-		FButton s4 = MakeButton("PASS n PLAY",elementWidth,yi);
+		FButton s4 = MakeButton("PASS n PLAY",elementWidth,buttonHeight);
 		s4.SetColors(new UnityEngine.Color(0.5f,1f,1f),new UnityEngine.Color(1f,1f,1f));
 		s4.SignalPress += VersusFriend;
-		builder.AddChild(s4);
+		column.AddChild(s4);
 
-		FButton s5 = MakeButton("WORLD WIDE MULTIPLAYER",elementWidth,yi);
+		FButton s5 = MakeButton("WORLD WIDE MULTIPLAYER",elementWidth,buttonHeight);
 		s5.SetColors(new UnityEngine.Color(1f,0f,0.5f),new UnityEngine.Color(1f,1f,1f));
 		s5.SignalPress += VersusOtherGuys;
-		builder.AddChild(s5);
+		column.AddChild(s5);
 
-		builder.PlaceThemVertically(yi+(yi*0.2f));
+		column.PlaceThemVertically(buttonHeight+(buttonHeight*0.2f));
 
-		this.AddChild(builder);
+		this.AddChild(column);
 
-		FSprite writer = new FSprite("yatzyaddictlogo"); 
-		float oi = writer.width;
-		// efi is half of the height the column leaves free. The logo is sized to 90% of it and
-		// centred in the upper part.
-		float efi = (height - builder.GetUsedHeightInPixels()) / 2.0f;
-		writer.y = builder.GetUsedHeightInPixels() / 2.0f + (efi/2.0f);
-		writer.scale = (efi / writer.height) * 0.9f;
-		float zx = width * 0.9f;
+		FSprite logo = new FSprite("yatzyaddictlogo"); 
+		float logoWidth = logo.width;
+		// The logo is sized to 90% of half the height the column leaves free, and centred in the
+		// upper part.
+		float halfFreeHeight = (height - column.GetUsedHeightInPixels()) / 2.0f;
+		logo.y = column.GetUsedHeightInPixels() / 2.0f + (halfFreeHeight/2.0f);
+		logo.scale = (halfFreeHeight / logo.height) * 0.9f;
+		float maxLogoWidth = width * 0.9f;
 		// If the logo is too wide, it is scaled instead by the ratio to its unscaled width, capped
 		// at 90% of the panel width.
-		if(writer.width > zx)
+		if(logo.width > maxLogoWidth)
 		{
-			writer.scale = zx / oi;
+			logo.scale = maxLogoWidth / logoWidth;
 		}
-		this.AddChild(writer);
+		this.AddChild(logo);
 		// The column is shifted down and the logo nudged down, so the logo sits in the top gap.
-		builder.y -= (efi/2.0f);
-		writer.y -= (efi/4.0f);
+		column.y -= (halfFreeHeight/2.0f);
+		logo.y -= (halfFreeHeight/4.0f);
 	}
 
 	/// <summary>
@@ -130,7 +130,7 @@ public class MainMenu : YatzyPopupView
 		this.isActive = false;
 	}
 	
-	public void CallbackTimer()
+	public void CloseMenu()
 	{
 		hidePopup();
 		YatzySoundSpiderMan.playCloseSound();
@@ -142,7 +142,7 @@ public class MainMenu : YatzyPopupView
 
 		// The mode is chosen before the panel closes, so the pre-game loop starts the new game.
 		gameController.flowMan.SelectSinglePlayer();
-		CallbackTimer();
+		CloseMenu();
 	}
 	
 	public void VersusComputer(FButton sender)
@@ -177,7 +177,7 @@ public class MainMenu : YatzyPopupView
 
 	public void CloseMe(FButton sender)
 	{
-		CallbackTimer();
+		CloseMenu();
 	}
 	
 	public override void process()

@@ -24,16 +24,16 @@ public class PersonalScoreSheet : FContainer
 		player++;
 		round++;
 
-		float tenth = 0.07f;
+		float gapFactor = 0.07f;
 		playerName.SetElementByName("player" + player);
 		roundCounter.x = 0f;
 		roundNumber.SetElementByName(string.Empty + round);
-		roundNumber.x = roundCounter.width + roundCounter.width*tenth;
+		roundNumber.x = roundCounter.width + roundCounter.width*gapFactor;
 
-		float w = roundCounter.width;
-		float oi = roundNumber.width;
-		float thesecond = roundCounter.width*tenth;
-		float totalLabelWidth = w + oi + thesecond;
+		float counterWidth = roundCounter.width;
+		float numberWidth = roundNumber.width;
+		float gap = roundCounter.width*gapFactor;
+		float totalLabelWidth = counterWidth + numberWidth + gap;
 		
 		//FIX THE WIDTH, SHIFT LEFT!
 		roundCounter.x -= totalLabelWidth / 2f;
@@ -81,7 +81,7 @@ public class PersonalScoreSheet : FContainer
 		rollLabel.scale = levelHeight / rollLabel.height;
 		AddChild(rollLabel);
 		
-		float thisamount = 0.07f;
+		float gapFactor = 0.07f;
 
 		roundCounter = new FSprite("round");
 		roundCounter.SetAnchor(0f,0.6f);
@@ -93,14 +93,14 @@ public class PersonalScoreSheet : FContainer
 		roundNumber = new FSprite("13");
 		roundNumber.SetAnchor(0f,0.6f);
 		roundNumber.scale = levelHeight / roundNumber.height * 0.6f;
-		roundNumber.x += roundCounter.width + roundCounter.width * thisamount;
+		roundNumber.x += roundCounter.width + roundCounter.width * gapFactor;
 		roundNumber.y = roundCounter.y;
 		AddChild(roundNumber);
 
-		float w = roundCounter.width;
-		float oi = roundNumber.width;
-		float thesecond = roundCounter.width * thisamount;
-		float totalLabelWidth = w + oi + thesecond;
+		float counterWidth = roundCounter.width;
+		float numberWidth = roundNumber.width;
+		float gap = roundCounter.width * gapFactor;
+		float totalLabelWidth = counterWidth + numberWidth + gap;
 		
 		roundCounter.x -= totalLabelWidth / 2f;
 		roundNumber.x -= totalLabelWidth / 2f;

@@ -1,6 +1,6 @@
 /// <summary>
 /// A state machine keyed on gameLogic codes, advanced each frame. currentTime resets on every
-/// change, so milis is the seconds spent in the current state.
+/// change, so elapsed is the seconds spent in the current state.
 /// </summary>
 public class PreGame
 {
@@ -15,9 +15,9 @@ public class PreGame
 		MustChangeGameLogic(0);
 	}
 
-	public void MustChangeGameLogic(int game)
+	public void MustChangeGameLogic(int state)
 	{
-		gameLogic = game;
+		gameLogic = state;
 		currentTime = Futilities.getTimeSeconds();
 	}
 
@@ -48,7 +48,7 @@ public class PreGame
 
 	public void UpdateGameLogic()
 	{
-		double milis = (Futilities.getTimeSeconds() - currentTime);
+		double elapsed = (Futilities.getTimeSeconds() - currentTime);
 
 		if(gameLogic == 500)
 		{
@@ -126,7 +126,7 @@ public class PreGame
 		if(gameLogic == 10420)
 		{
 			float timeAllowed = 0.4f;
-			if(milis > timeAllowed)
+			if(elapsed > timeAllowed)
 			{
 				MustChangeGameLogic(10450);
 			}
@@ -142,7 +142,7 @@ public class PreGame
 		if(gameLogic == 10460)
 		{
 			float timeAllowed = 0.6f;
-			if(milis > timeAllowed)
+			if(elapsed > timeAllowed)
 			{
 				MustChangeGameLogic(10470);
 			}
@@ -178,7 +178,7 @@ public class PreGame
 		if(gameLogic == 10500)
 		{
 			float timeAllowed = 1.5f;
-			if(milis > timeAllowed)
+			if(elapsed > timeAllowed)
 			{
 				MustChangeGameLogic(10550);
 			}
@@ -194,7 +194,7 @@ public class PreGame
 		}
 		if(gameLogic == 10650)
 		{
-			if(milis > 0.2f)
+			if(elapsed > 0.2f)
 			{
 				MustChangeGameLogic(10700);
 			}
@@ -215,8 +215,8 @@ public class PreGame
 		}
 		if(gameLogic == 10800)
 		{
-			bool hnw = controller.players.nextRound();
-			if(hnw == true)
+			bool isGameOver = controller.players.nextRound();
+			if(isGameOver == true)
 			{
 				MustChangeGameLogic(11000);
 				return;
@@ -227,14 +227,14 @@ public class PreGame
 		// Shows the game-over menu and waits in 11100; its tap or ten seconds lead to 11200.
 		if(gameLogic == 11000)
 		{
-			int f = controller.players.getCurrPlayer().GetScore();
-			controller.highScores.addHighScore(f);
-			YatzyTracker.logEvent("GAME_OVER&type=solo&score=" + f);
+			int score = controller.players.getCurrPlayer().GetScore();
+			controller.highScores.addHighScore(score);
+			YatzyTracker.logEvent("GAME_OVER&type=solo&score=" + score);
 			controller.overlay.MakeBlackAndAlpha();
 			controller.gameOverMenu.show();
 			MustChangeGameLogic(11100);
 		}
-		if(gameLogic == 11100 && milis > 10d)
+		if(gameLogic == 11100 && elapsed > 10d)
 		{
 			MustChangeGameLogic(11200);
 			return;

@@ -9,24 +9,24 @@ public class RotateTheCup : FContainer
 	private YatzyGameControllerFull controller;
 	bool ok = false;
 	bool glowing = false;
-	double someValue;
+	double wobbleAngle;
 	FSprite cupSprite;
 	FSprite glow2;
 	FSprite glow1;
-	float rotation1;
-	float glowRotation2;
+	float glow2StartAngle;
+	float glow1StartAngle;
 	float negF1;
 	float negF2;
-	float negF3;
+	float glowAlpha;
 	float radiusFloat;
-	float pulseSpeed;
-	float pulseMax;
+	float glow1Angle;
+	float glow2Angle;
 	bool youMayCheck = true;
 
 	public RotateTheCup(YatzyGameControllerFull theController)
 	{
-		rotation1 = 0f;
-		glowRotation2 = 10f;
+		glow2StartAngle = 0f;
+		glow1StartAngle = 10f;
 		controller = theController;
 		ok = true;
 		glowing = true;
@@ -66,30 +66,30 @@ public class RotateTheCup : FContainer
 		float theheight = height * 0.13f;
 		y = theheight;
 
-		float temporary = height * 0.25f;
+		float cupHeight = height * 0.25f;
 
 		glow2 = new FSprite("glow");
 		glow2.x = 0f;
 		glow2.y = 0f;
 		glow2.alpha = 0.5f;
-		glow2.rotation = rotation1;
-		glow2.scale = temporary / glow2.height * 1.75f;
+		glow2.rotation = glow2StartAngle;
+		glow2.scale = cupHeight / glow2.height * 1.75f;
 		AddChild(glow2);
 		
-		radiusFloat = temporary / glow2.height;
+		radiusFloat = cupHeight / glow2.height;
 		
 		glow1 = new FSprite("glow");
 		glow1.x = 0f;
 		glow1.y = 0f;
 		glow1.alpha = 0.5f;
-		glow1.rotation = glowRotation2;
-		glow1.scale = temporary / glow1.height * 1.75f;
+		glow1.rotation = glow1StartAngle;
+		glow1.scale = cupHeight / glow1.height * 1.75f;
 		AddChild(glow1);
 
 		cupSprite = new FSprite("cup");
 		cupSprite.x = 0f;
 		cupSprite.y = 0f;
-		cupSprite.scale = temporary / cupSprite.height;
+		cupSprite.scale = cupHeight / cupSprite.height;
 		cupSprite.rotation = -30f;
 		AddChild(cupSprite);
 
@@ -134,45 +134,45 @@ public class RotateTheCup : FContainer
 	
 	public void PulseShit()
 	{
-		pulseMax += 0.10f;
-		pulseSpeed -= 0.3f;
+		glow2Angle += 0.10f;
+		glow1Angle -= 0.3f;
 
 		if(ok == true)
 		{
 			// Wobbles the cup between -60 and 0 degrees around its rest angle of -30.
-			double sizz = Math.Sin(someValue)*30.0;
-			cupSprite.rotation = (float)(sizz - 30d);
-			someValue += 0.1f;
+			double wobble = Math.Sin(wobbleAngle)*30.0;
+			cupSprite.rotation = (float)(wobble - 30d);
+			wobbleAngle += 0.1f;
 		}
 		else
 		{
 			cupSprite.rotation = -30f;
 		}
 
-		bool twobbon = glowing;
+		bool showGlow = glowing;
 		
 		// The glow is suppressed whenever all five dice are locked, whatever the glowing flag
 		// says.
 		if(controller.hudBoxes.getNumScored() == 5)
 		{
-			twobbon = false;
+			showGlow = false;
 		}
 
-		if(twobbon == true)
+		if(showGlow == true)
 		{
 			negF1 += 0.01f;
 			negF2 += 0.013f;
 
-			glow2.rotation = pulseMax;
-			glow1.rotation = pulseSpeed;
-			glow2.alpha = negF3;
-			glow1.alpha = negF3;
+			glow2.rotation = glow2Angle;
+			glow1.rotation = glow1Angle;
+			glow2.alpha = glowAlpha;
+			glow1.alpha = glowAlpha;
 			// The glow fades in by 0.01 per frame and is capped at full alpha; it resets to 0 when
 			// the glow stops.
-			negF3 += 0.01f;
-			if(negF3 > 1.0f)
+			glowAlpha += 0.01f;
+			if(glowAlpha > 1.0f)
 			{
-				negF3 = 1f;
+				glowAlpha = 1f;
 			}
 
 			cupSprite.SetElementByName("cup_glow");
@@ -182,7 +182,7 @@ public class RotateTheCup : FContainer
 			cupSprite.SetElementByName("cup");
 			glow2.alpha = 0f;
 			glow1.alpha = 0f;
-			negF3 = 0f;
+			glowAlpha = 0f;
 		}
 	}
 }

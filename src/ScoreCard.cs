@@ -232,7 +232,7 @@ public class ScoreCard : FContainer
 			"Chance",
 			"Yatzy"
 		};
-		scorePopup.HoldMouseScore(category, categoryNames[category], pointsText);
+		scorePopup.SlideIn(category, categoryNames[category], pointsText);
 	}
 
 	public void Build(float width, float height, float topMargin)
@@ -340,7 +340,7 @@ public class ScoreCard : FContainer
 
 	private void OnDismissPressed(FButton button)
 	{
-		scorePopup.HoldMouseHide();
+		scorePopup.SlideOut();
 	}
 
 	public void BuildPopup(float sideWidth, float screenWidth, float screenHeight)

@@ -10,14 +10,14 @@ public class ScoreConfirmButton : FContainer
 	public float shownX;
 	public float hiddenX;
 	TweenConfig moveConfig;
-	Tween dynTween;
+	Tween moveTween;
 	TweenConfig scaleConfig;
-	Tween dynTween2;
+	Tween scaleTween;
 	float touchScale;
-	int markMe;
+	int category;
 	string black;
 	string red;
-	bool didOnce;
+	bool isShown;
 	FLabel titleLabel;
 	FLabel pointsLabel;
 
@@ -28,11 +28,11 @@ public class ScoreConfirmButton : FContainer
 	/// <summary>
 	/// The colour follows the text: "ZERO POINTS" gives the red backing.
 	/// </summary>
-	public void HoldMouseScore(int someScore,string howMuch,string ifsomescore)
+	public void SlideIn(int category,string categoryName,string pointsText)
 	{
-		markMe = someScore;
-		titleLabel.text = howMuch;
-		pointsLabel.text = ifsomescore;
+		this.category = category;
+		titleLabel.text = categoryName;
+		pointsLabel.text = pointsText;
 		sheet.dismissButton.isVisible = true;
 
 		if(pointsLabel.text == "ZERO POINTS")
@@ -44,9 +44,9 @@ public class ScoreConfirmButton : FContainer
 			theButton.SetElements(black,black,black);
 		}
 
-		// didOnce keeps the slide-in from replaying while the button is already shown; only the
+		// isShown keeps the slide-in from replaying while the button is already shown; only the
 		// labels update.
-		if(didOnce)
+		if(isShown)
 		{
 			return;
 		}
@@ -55,17 +55,17 @@ public class ScoreConfirmButton : FContainer
 		this.x = hiddenX;
 		this.isVisible = true;
 		MoveToPositionScale(shownX,this.y,0f,1f,0.3f);
-		TweenToPosition(0.1f,touchScale,0.7f);
-		didOnce = true;
+		BounceTouchHint(0.1f,touchScale,0.7f);
+		isShown = true;
 	}
 
 	/// <summary>
 	/// Returns early when the button is already hidden, so the slide-out never runs twice.
 	/// </summary>
-	public void HoldMouseHide()
+	public void SlideOut()
 	{
 		sheet.UpdateRows();
-		if(didOnce == false)
+		if(isShown == false)
 		{
 			return;
 		}
@@ -73,34 +73,34 @@ public class ScoreConfirmButton : FContainer
 		sheet.dismissButton.isVisible = false;
 		this.x = shownX;
 		MoveToPositionScale(hiddenX,this.y,0f,1f,0.25f);
-		didOnce = false;
+		isShown = false;
 	}
 
 	public void CreateIt(float width,float height)
 	{
-		TextureMaker utils = new TextureMaker();
-		Texture2D tex2dBlack = utils.createBlackBoxTexture((int)(width*Futile.resourceScale),(int)(height*Futile.resourceScale));
+		TextureMaker textureMaker = new TextureMaker();
+		Texture2D tex2dBlack = textureMaker.createBlackBoxTexture((int)(width*Futile.resourceScale),(int)(height*Futile.resourceScale));
 		black = Futilities.addTextureElement("TapToConfirmBlack",tex2dBlack);
 
-		Texture2D tex2dRed = utils.createRedBoxTexture((int)(width*Futile.resourceScale),(int)(height*Futile.resourceScale));
+		Texture2D tex2dRed = textureMaker.createRedBoxTexture((int)(width*Futile.resourceScale),(int)(height*Futile.resourceScale));
 		red = Futilities.addTextureElement("TapToConfirmRed",tex2dRed);
 
 		touchHere = new FSprite("taptoconfirm");
-		float yetAgain = height * 0.25f;
-		float adjust = yetAgain / touchHere.height;
+		float textHeight = height * 0.25f;
+		float adjust = textHeight / touchHere.height;
 		touchHere.scale = adjust;
 		touchHere.y -= (height / 3.5f);
 		touchScale = adjust;
 
 		titleLabel = new FLabel("Helvetica","Large Straight");
-		titleLabel.scale = yetAgain / titleLabel.getTextHeight();
+		titleLabel.scale = textHeight / titleLabel.getTextHeight();
 		titleLabel.y += (height / 3.5f);
 
 		pointsLabel = new FLabel("Helvetica","ZERO POINTS");
-		pointsLabel.scale = yetAgain / pointsLabel.getTextHeight();
+		pointsLabel.scale = textHeight / pointsLabel.getTextHeight();
 
 		theButton = new FButton(black,black);
-		theButton.SignalPress += SCORE_BUTTON;
+		theButton.SignalPress += OnPressScore;
 		theButton.alpha = 0.75f;
 		AddChild(theButton);
 
@@ -109,18 +109,18 @@ public class ScoreConfirmButton : FContainer
 		AddChild(touchHere);
 	}
 
-	private void SCORE_BUTTON(FButton sender)
+	private void OnPressScore(FButton sender)
 	{
 		YatzySoundSpiderMan.playSound("snd_button");
-		HoldMouseHide();
-		sheet.CommitScore(markMe);
+		SlideOut();
+		sheet.CommitScore(category);
 	}
 
 	public void MoveToPositionScale(float toX,float toY,float toRotation,float toScale,float duration)
 	{
 		// Stops running tweens first, so a half-finished slide cannot fight this one.
 		Go.killAllTweensWithTarget(this);
-		if(dynTween != null){ dynTween.destroy(); }
+		if(moveTween != null){ moveTween.destroy(); }
 		
 		moveConfig = new TweenConfig();
 		moveConfig.floatProp("x",toX,false);
@@ -128,19 +128,19 @@ public class ScoreConfirmButton : FContainer
 		moveConfig.floatProp("rotation",toRotation,false);
 		moveConfig.floatProp("scale",toScale,false);
 		moveConfig.setEaseType(EaseType.CircInOut);
-		dynTween = Go.to(this,duration,moveConfig);
+		moveTween = Go.to(this,duration,moveConfig);
 	}
 	
 	/// <summary>
 	/// The tap hint jumps to the start scale, then bounces to the target scale.
 	/// </summary>
-	public void TweenToPosition(float start,float tid,float duration)
+	public void BounceTouchHint(float start,float toScale,float duration)
 	{
 		touchHere.scale = start;
-		if(dynTween2 != null){ dynTween2.destroy(); }
+		if(scaleTween != null){ scaleTween.destroy(); }
 		scaleConfig = new TweenConfig();
-		scaleConfig.floatProp("scale",tid,false);
+		scaleConfig.floatProp("scale",toScale,false);
 		scaleConfig.setEaseType(EaseType.BounceOut);
-		dynTween2 = Go.to(touchHere,duration,scaleConfig);
+		scaleTween = Go.to(touchHere,duration,scaleConfig);
 	}
 }

@@ -154,7 +154,7 @@ public class ScoreRowButton : FContainer
 	{
 		if(used)
 		{
-			sheet.scorePopup.HoldMouseHide();
+			sheet.scorePopup.SlideOut();
 			return;
 		}
 		Press();
@@ -163,20 +163,20 @@ public class ScoreRowButton : FContainer
 
 	public void CreateIt(float width,float height,string title,bool titleOnLeft)
 	{
-		TextureMaker utils = new TextureMaker();
+		TextureMaker textureMaker = new TextureMaker();
 		// Shrunk by 2 on each side so neighbouring rows leave a gap.
 		width -= 2f;
 		height -= 2f;
 
-		Texture2D block = utils.createBlockTexture((int)(width*Futile.resourceScale),(int)(height*Futile.resourceScale));
+		Texture2D block = textureMaker.createBlockTexture((int)(width*Futile.resourceScale),(int)(height*Futile.resourceScale));
 		// The texture names are fixed, so every row reloads the same keys; all rows must share one
 		// size.
 		normalBlock = Futilities.addTextureElement("theBlock",block);
-		Texture2D white = utils.createWhiteBlockTexture((int)(width*Futile.resourceScale),(int)(height*Futile.resourceScale));
+		Texture2D white = textureMaker.createWhiteBlockTexture((int)(width*Futile.resourceScale),(int)(height*Futile.resourceScale));
 		whiteBlock = Futilities.addTextureElement("theBlockWhite",white);
-		Texture2D redTexture = utils.createRedBlockTexture((int)(width*Futile.resourceScale),(int)(height*Futile.resourceScale));
+		Texture2D redTexture = textureMaker.createRedBlockTexture((int)(width*Futile.resourceScale),(int)(height*Futile.resourceScale));
 		redBlock = Futilities.addTextureElement("theBlockRed",redTexture);
-		Texture2D crossed = utils.createCrossedBlockTexture((int)(width*Futile.resourceScale),(int)(height*Futile.resourceScale));
+		Texture2D crossed = textureMaker.createCrossedBlockTexture((int)(width*Futile.resourceScale),(int)(height*Futile.resourceScale));
 		crossedBlock = Futilities.addTextureElement("theBlockX",crossed);
 
 		theButton = new FButton(crossedBlock,crossedBlock);

@@ -17,9 +17,9 @@ public class YatzyHUDBoxes : FContainer
 
 	int numTimesDiceRolled;
 
-	float startRollDiceX;
-	float startRollDiceY;
-	float startRollDiceMinY;
+	float areaWidth;
+	float areaHeight;
+	float gridWidth;
 
 	public Vector2 theDiceCupPosition;
 	
@@ -120,18 +120,18 @@ public class YatzyHUDBoxes : FContainer
 		double moveBy = (2.0*m)/5.0;
 		double boostSpeed = 1.0;
 		
-		float randYoFloat = (float)(Futilities.GetDouble()*0.1f);
-		boostSpeed -= randYoFloat;
+		float speedJitter = (float)(Futilities.GetDouble()*0.1f);
+		boostSpeed -= speedJitter;
 		
 		float rotation = dieNumber*(float)moveBy;
 		rotation += rotationGiven;
-		float randXoFloat = (float)(Futilities.GetDouble()*0.6f);
-		rotation += randXoFloat;
+		float rotationJitter = (float)(Futilities.GetDouble()*0.6f);
+		rotation += rotationJitter;
 		
 		float xx = (float)System.Math.Cos(rotation);
 		float yy = (float)System.Math.Sin(rotation);
-		Vector2 newPosa = new Vector2(xx, yy);
-		return newPosa;
+		Vector2 position = new Vector2(xx, yy);
+		return position;
 	}
 
 	/// <summary>
@@ -141,12 +141,12 @@ public class YatzyHUDBoxes : FContainer
 	/// </summary>
 	public Vector2 calcDesRollScoreForAround(int dieNumber, float rotationGiven)
 	{
-		float availHeightForScore = this.startRollDiceX - this.startRollDiceMinY;
+		float boardWidth = this.areaWidth - this.gridWidth;
 		Vector2 a = calcDesRollAroundPos(dieNumber, rotationGiven);
-		a.x *= (availHeightForScore)*0.3f;
-		a.y *= this.startRollDiceY*0.25f;
-		a.x += this.startRollDiceMinY + availHeightForScore*0.5f;
-		a.y += this.startRollDiceY*0.6f;
+		a.x *= (boardWidth)*0.3f;
+		a.y *= this.areaHeight*0.25f;
+		a.x += this.gridWidth + boardWidth*0.5f;
+		a.y += this.areaHeight*0.6f;
 		return a;
 	}
 
@@ -316,18 +316,17 @@ public class YatzyHUDBoxes : FContainer
 	}
 
 	/// <summary>
-	/// The names do not match the values: the stored X is the full width, Y the height, and MinY
-	/// the grid width. The dice size is a sixth of the smaller of the height and the board width.
+	/// The dice size is a sixth of the smaller of the height and the board width.
 	/// </summary>
-	public void create(float rectangleWidth, float rectangleHeight, float widthRollDice)
+	public void create(float rectangleWidth, float rectangleHeight, float widthForGrid)
 	{
-		this.startRollDiceX = rectangleWidth;
-		this.startRollDiceY = rectangleHeight;
-		this.startRollDiceMinY = widthRollDice;
+		this.areaWidth = rectangleWidth;
+		this.areaHeight = rectangleHeight;
+		this.gridWidth = widthForGrid;
 		this.x = 0;
 		this.y = 0;
 
-		float widthForBoard = rectangleWidth - widthRollDice;
+		float widthForBoard = rectangleWidth - widthForGrid;
 		float diceSpace = widthForBoard;
 		if(rectangleHeight < widthForBoard) {
 			diceSpace = rectangleHeight;
