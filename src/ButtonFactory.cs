@@ -23,22 +23,8 @@ public static class ButtonFactory
 	{
 		TextureMaker painter = new TextureMaker();
 		// Atlas names include the colour, so each colour gets its own registered textures.
-		string upName = string.Concat(
-			new object[]
-			{
-				"SwitchCardUP",
-				color.x,
-				color.y,
-				color.z
-			});
-		string downName = string.Concat(
-			new object[]
-			{
-				"SwitchCardDOWN",
-				color.x,
-				color.y,
-				color.z
-			});
+		string upName = "SwitchCardUP" + color.x + color.y + color.z;
+		string downName = "SwitchCardDOWN" + color.x + color.y + color.z;
 		float resourceScale = Futile.resourceScale;
 		float pixelWidth = width * resourceScale;
 		float pixelHeight = height * resourceScale;

@@ -45,13 +45,9 @@ public class ScoreCard : FContainer
 
 	public void UpdateRows()
 	{
-		using (List<ScoreRowButton>.Enumerator enumerator = rows.GetEnumerator())
+		foreach (ScoreRowButton row in rows)
 		{
-			while (enumerator.MoveNext())
-			{
-				ScoreRowButton current = enumerator.Current;
-				current.Release();
-			}
+			row.Release();
 		}
 	}
 
@@ -203,13 +199,7 @@ public class ScoreCard : FContainer
 		YatzySoundSpiderMan.playSound("snd_button");
 		ScoreRowButton row = rows[category];
 		int points = row.score;
-		string pointsText = string.Concat(
-			new object[]
-			{
-				string.Empty,
-				points,
-				" points"
-			});
+		string pointsText = points + " points";
 		// A zero score gets its own wording rather than "0 points".
 		if (points == 0)
 		{

@@ -28,7 +28,7 @@ public class SpritePop
         tweenConfig.floatProp("alpha", -1f, false);
         tweenConfig.floatProp("y", this.rise, true);
         tweenConfig.setEaseType(EaseType.Linear);
-        tweenConfig.onComplete(new System.Action<AbstractTween>(this.OnFadeOutComplete));
+        tweenConfig.onComplete(this.OnFadeOutComplete);
         tweenConfig.setDelay(1f);
         // An earlier tween is destroyed first, so a fresh pop does not fight a fade still running.
         if (this.tween != null)
@@ -54,7 +54,7 @@ public class SpritePop
         TweenConfig tweenConfig = new TweenConfig();
         tweenConfig.floatProp("scale", this.scale, false);
         tweenConfig.setEaseType(EaseType.BounceIn);
-        tweenConfig.onComplete(new System.Action<AbstractTween>(this.OnPopInComplete));
+        tweenConfig.onComplete(this.OnPopInComplete);
         if (this.tween != null)
         {
             this.tween.destroy();

@@ -31,7 +31,7 @@ public class TextureMaker
 		}
 
 		// Truncating cast, so a long side under 10 gives a thickness of zero.
-		int thickness=(int)((float)longSide  *0.1f );
+		int thickness=(int)(longSide  *0.1f );
 		if(thickness>shortSide/4)thickness=shortSide/4;
  
 
@@ -83,7 +83,7 @@ public class TextureMaker
 		float mult = 1;
 		int minDimension=height;
 		if(minDimension>64) minDimension = 64;
-		mult = (float)minDimension/64f;
+		mult = minDimension/64f;
 		if(mult<0.5f) mult=0.5f;
 		int p1 = (int)(2f *mult);
 
@@ -193,7 +193,7 @@ public class TextureMaker
 		f.BlendImage(g3,p2,p2);
 
 		// The highlight covers the top 40% of the trimmed height, inside the last inset.
-		PixelCanvas g4 = new PixelCanvas(width-p2*2,(int)((float)height*.4f));
+		PixelCanvas g4 = new PixelCanvas(width-p2*2,(int)(height*.4f));
 		g4.Fill(240,240,240,255 );
 		g4.RoundCorners(8);
 		f.BlendImage(g4,p2,p2);
@@ -549,10 +549,7 @@ public Texture2D createBeigeButtonTexture(int width, int height)
 	{
 
 		// Border is 3% of width, truncated: a width of 100 gives 3.
-		float p= (float)width *.03f;
-
-		float c= 200;
-		return createRaisedBevelTexture(width,height,(int)p,(byte)c,(byte)c,(byte)0);
+		return createRaisedBevelTexture(width,height,(int)(width *.03f),200,200,0);
 
 
 	}
@@ -560,9 +557,7 @@ public Texture2D createBeigeButtonTexture(int width, int height)
 	public Texture2D createPressedYellowTexture(int width,int height)
 	{
 
-		float p= (float)width *.03f;
-		float c= 128;
-		return createPressedBevelTexture(width,height,(int)p,(byte)c,(byte)c,(byte)0);
+		return createPressedBevelTexture(width,height,(int)(width *.03f),128,128,0);
 
 
 	}
@@ -572,20 +567,12 @@ public Texture2D createBeigeButtonTexture(int width, int height)
 	{
 
 
-		int delta23 = size;
-
-		 
-		int flipper = size;
-
-
-		int kkk = size/2;
-
-		PixelCanvas f = new PixelCanvas(delta23,flipper);
+		PixelCanvas f = new PixelCanvas(size,size);
 
 		f.Fill  (  (byte)red,(byte)green,(byte)blue    ,255)  ;
 
 		// A corner value of half the size turns the square into a disc.
-		f.RoundCorners(kkk);
+		f.RoundCorners(size/2);
 
 		return f;
 
@@ -597,28 +584,23 @@ public Texture2D createBeigeButtonTexture(int width, int height)
 	{
 
 
-		// The ring width is 6% of size: for 100, delta23 is 6, so the half-bright disc is 94
+		// The ring width is 6% of size: for 100, it is 6, so the half-bright disc is 94
 		// across at offset 3 and the full colour disc is 88 across at offset 6.
-		int delta23 = (int)( (float)size *.06f );
+		int ringWidth = (int)( size *.06f );
 
-
-		 
-		int flipper = size;
-
-
-		PixelCanvas f = createDisc(size-delta23*2,red,green,blue);
+		PixelCanvas f = createDisc(size-ringWidth*2,red,green,blue);
 
 
 
-		PixelCanvas f3 = createDisc(size-delta23,(int)((float)red*.5f),(int)((float)green*.5f),(int)((float)blue*.5f));
+		PixelCanvas f3 = createDisc(size-ringWidth,(int)(red*.5f),(int)(green*.5f),(int)(blue*.5f));
 	
 
-		PixelCanvas f2 = createDisc(flipper,0,0,0);
+		PixelCanvas f2 = createDisc(size,0,0,0);
 
 
 		// Order matters: the darker ring goes on first and the full colour disc is drawn over it.
-		f2.BlendImage(f3,delta23/2,delta23/2);
-		f2.BlendImage(f,delta23,delta23);
+		f2.BlendImage(f3,ringWidth/2,ringWidth/2);
+		f2.BlendImage(f,ringWidth,ringWidth);
 
 
 		texture = f2.ToTexture();
@@ -664,58 +646,51 @@ public Texture2D createBeigeButtonTexture(int width, int height)
 		f.Fill(20,20,20,180);
 		f.RoundCorners(8);
 
-		// Each step below changes ccc only for the layer that follows, and paired steps cancel, so
-		// insets are 2, 3, 3, 11, 15 and 11.
-		int ccc = 0;
-		ccc+=2;
-		PixelCanvas fg = new PixelCanvas(width-ccc*2,height-ccc*2);
+		// Each step below insets the layers that follow it: by 2, then 3, 11 and 15.
+		int inset = 0;
+		inset+=2;
+		PixelCanvas fg = new PixelCanvas(width-inset*2,height-inset*2);
 		fg.BlendGradient(255,255,255,96,255,255,255  ,96);
 		fg.RoundCorners(8);
-		f.BlendImage(fg,ccc,ccc);
+		f.BlendImage(fg,inset,inset);
 
-		PixelCanvas f7 = new PixelCanvas(width-ccc*2,(int)((float)height*.05f));
+		PixelCanvas f7 = new PixelCanvas(width-inset*2,(int)(height*.05f));
 		f7.BlendGradient(255,255,255,255,255,255,255  ,96);
 		f7.RoundCorners(8);
-		f.BlendImage(f7,ccc,ccc);
+		f.BlendImage(f7,inset,inset);
 
-		ccc +=1;
-		PixelCanvas fh = new PixelCanvas(width-ccc*2,height-ccc*2);
+		inset +=1;
+		PixelCanvas fh = new PixelCanvas(width-inset*2,height-inset*2);
 		fh.BlendGradient(0,0,0,255,0,0,0  ,255);
 		fh.RoundCorners(8);
-		f.BlendImage(fh,ccc,ccc);
+		f.BlendImage(fh,inset,inset);
 
-		ccc -=1;
-		ccc +=1;
 		// A top gloss band 10% of the height that fades out to transparent.
-		PixelCanvas f10 = new PixelCanvas(width-ccc*2,(int)((float)height*.1f));
+		PixelCanvas f10 = new PixelCanvas(width-inset*2,(int)(height*.1f));
 		f10.BlendGradient(150,150,150,200,0,0,0  ,0);
 		f10.RoundCorners(8);
-		f.BlendImage(f10,ccc,ccc);
+		f.BlendImage(f10,inset,inset);
 
 
 
-		ccc += 8;
-		PixelCanvas fi = new PixelCanvas(width-ccc*2,height-ccc*2);
+		inset += 8;
+		PixelCanvas fi = new PixelCanvas(width-inset*2,height-inset*2);
 		fi.BlendGradient(0,112,53,255,0,96,0  ,255);
 		fi.RoundCorners(8);
-		f.BlendImage(fi,ccc,ccc);
+		f.BlendImage(fi,inset,inset);
 
-		ccc += 4;
-		PixelCanvas fj = new PixelCanvas(width-ccc*2,height-ccc*2);
+		inset += 4;
+		PixelCanvas fj = new PixelCanvas(width-inset*2,height-inset*2);
 		fj.Fill(0,165,80,255);
 		fj.RoundCorners(8);
-		f.BlendImage(fj,ccc,ccc);
+		f.BlendImage(fj,inset,inset);
 
-		ccc -= 4;
-		ccc += 4;
-		PixelCanvas f13 = new PixelCanvas(width-ccc*2,(int)((float)height*.45f));
+		PixelCanvas f13 = new PixelCanvas(width-inset*2,(int)(height*.45f));
 		f13.BlendGradient(200,200,200,255,200,200,200  ,0);
 		f13.RoundCorners(8);
-		f.BlendImage(f13,ccc,ccc);
+		f.BlendImage(f13,inset,inset);
 
 
-	
-		ccc -= 4;
 
 		  
 		texture = f.ToTexture();
@@ -928,7 +903,7 @@ public Texture2D createBeigeButtonTexture(int width, int height)
 		if(height<width) minDimension=height;
 		// Corner is 1/8 of the shorter side plus 2, capped at 20; for 64x64 it is 10. The margin field
 		// exposes the value.
-		int t1 = (int)((float)minDimension  *.125f )+p3;
+		int t1 = (int)(minDimension  *.125f )+p3;
 		if(t1>20) t1=20;
 	 	
 		margin = t1;
@@ -941,30 +916,30 @@ public Texture2D createBeigeButtonTexture(int width, int height)
 
 		// Insets and sizes are fixed fractions of the canvas plus p3, so the layers keep their
 		// proportions at any size.
-		PixelCanvas f3 = new PixelCanvas((int)((float)width*.9667f),(int)((float)height*.9667f));
+		PixelCanvas f3 = new PixelCanvas((int)(width*.9667f),(int)(height*.9667f));
 		f3.BlendGradient(255,255,255,255,
 				0,100,0  ,255);
-		f3.RoundCorners((int)((float)t1*.94f));
-		f.BlendImage(f3,(int)((float)width*.0117f)+p3,(int)((float)height*.0117f)+p3);
+		f3.RoundCorners((int)(t1*.94f));
+		f.BlendImage(f3,(int)(width*.0117f)+p3,(int)(height*.0117f)+p3);
 
 		
-		PixelCanvas f4 = new PixelCanvas((int)((float)width*.9375f),(int)((float)height*.9277f));
+		PixelCanvas f4 = new PixelCanvas((int)(width*.9375f),(int)(height*.9277f));
 
 
 
 		f4.BlendGradient(240,240,50,255,
 		         0,150,0  ,255   );
-		f4.RoundCorners((int)((float)t1*.875f));
-		f.BlendImage(f4,(int)((float)width*.0234f)+p3,(int)((float)height*.0234f)+p3);
+		f4.RoundCorners((int)(t1*.875f));
+		f.BlendImage(f4,(int)(width*.0234f)+p3,(int)(height*.0234f)+p3);
 
-		PixelCanvas f5 = new PixelCanvas((int)((float)width*.9082f),(int)((float)height*.478f));
+		PixelCanvas f5 = new PixelCanvas((int)(width*.9082f),(int)(height*.478f));
 
 
 
 		f5.BlendGradient(255 ,255,255,100,
 		         245 ,255,245  ,160   );
-		f5.RoundCorners((int)((float)t1*1.3f));
-		f.BlendImage(f5,(int)((float)width*.039f)+p3,(int)((float)height*.039f)+p3);
+		f5.RoundCorners((int)(t1*1.3f));
+		f.BlendImage(f5,(int)(width*.039f)+p3,(int)(height*.039f)+p3);
 
 
 		texture = f.ToTexture();
@@ -991,7 +966,7 @@ public Texture2D createBeigeButtonTexture(int width, int height)
 		
 		// 2% of the longer side, capped at a quarter of the shorter; delta drops to 1 when the
 		// shorter side is below 4.
-		int thickness=(int)((float)hh  *.02f );
+		int thickness=(int)(hh  *.02f );
 		if(thickness>hw/4)thickness=hw/4;
 		int delta=2;
 		if(hw<delta*2)delta=1;
@@ -1045,7 +1020,7 @@ public Texture2D createBeigeButtonTexture(int width, int height)
 
 		int minDimension=width;
 		if(height<width) minDimension=height;
-		int t1 = (int)((float)minDimension  *.125f )+p3;
+		int t1 = (int)(minDimension  *.125f )+p3;
 		// Same scheme as createScaledButtonTexture but capped at 16, with thinner fractional insets.
 		if(t1>16) t1=16;
 	 	
@@ -1057,31 +1032,31 @@ public Texture2D createBeigeButtonTexture(int width, int height)
 		f.RoundCorners(t1);
 
 		
-		PixelCanvas f3 = new PixelCanvas((int)((float)width*.98f),(int)((float)height*.98f));
+		PixelCanvas f3 = new PixelCanvas((int)(width*.98f),(int)(height*.98f));
 		f3.BlendGradient(255,255,255,255 ,
 				0,100,0  ,255);
-		f3.RoundCorners((int)((float)t1*.94f));
-		f.BlendImage(f3,(int)((float)width*.01f)+p3,(int)((float)height*.01f)+p3);
+		f3.RoundCorners((int)(t1*.94f));
+		f.BlendImage(f3,(int)(width*.01f)+p3,(int)(height*.01f)+p3);
 
 		
-		PixelCanvas f4 = new PixelCanvas((int)((float)width*.96f),(int)((float)height*.96f));
+		PixelCanvas f4 = new PixelCanvas((int)(width*.96f),(int)(height*.96f));
 
 
 
 		f4.BlendGradient(240,240,50,255 ,
 		         0,150,0  ,255   );
-		f4.RoundCorners((int)((float)t1*.875f));
-		f.BlendImage(f4,(int)((float)width*.02f)+p3,(int)((float)height*.02f)+p3);
+		f4.RoundCorners((int)(t1*.875f));
+		f.BlendImage(f4,(int)(width*.02f)+p3,(int)(height*.02f)+p3);
 
-		PixelCanvas f5 = new PixelCanvas((int)((float)width*.94f),(int)((float)height*.478f));
+		PixelCanvas f5 = new PixelCanvas((int)(width*.94f),(int)(height*.478f));
 
 
 
 		f5.BlendGradient(255 ,255,255,100,
 		         245 ,255,245  ,160   );
 		
-		f5.RoundCorners((int)((float)t1*1.3f));
-		f.BlendImage(f5,(int)((float)width*.03f)+p3,(int)((float)height*.039f)+p3);
+		f5.RoundCorners((int)(t1*1.3f));
+		f.BlendImage(f5,(int)(width*.03f)+p3,(int)(height*.039f)+p3);
 
 
 

@@ -64,7 +64,7 @@ public class YatzyDice : FContainer
 	/// </summary>
 	public int getRandomFace()
 	{
-		uint rand = (uint)Futilities.GetUINT();
+		uint rand = Futilities.GetUINT();
 		uint newRand = rand%6;
 		return (int)newRand;
 	}

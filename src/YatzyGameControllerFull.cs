@@ -54,7 +54,7 @@ public class YatzyHUDBoxes : FContainer
 	/// </summary>
 	public int getRandomSpotForDice()
 	{
-		uint rand = (uint)Futilities.GetUINT();
+		uint rand = Futilities.GetUINT();
 		uint newRand = rand%5;
 		int newRandInt = (int)newRand;
 		return newRandInt;
@@ -164,7 +164,7 @@ public class YatzyHUDBoxes : FContainer
 		int dieNumber = 0;
 		// One shared ring rotation per roll, roughly 0 to 2*pi radians, so the dice spread evenly
 		// around it.
-		float rot = (float)(Futilities.GetDouble()*6.28000020980835);
+		float rot = (float)(Futilities.GetDouble()*6.28f);
 		for (int i = 0; i < howManyDice; ++i) {
 			
 			YatzyDice theDice = getAvailableDice();
