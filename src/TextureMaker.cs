@@ -85,66 +85,66 @@ public class TextureMaker
 		if(minDimension>64) minDimension = 64;
 		mult = minDimension/64f;
 		if(mult<0.5f) mult=0.5f;
-		int p1 = (int)(2f *mult);
+		int shadow = (int)(2f *mult);
 
 	
-		int t1 = (int)(4f * mult);
-		int g20 = (int)(8f * mult);
-		int g30 = (int)(16f * mult);
-		int g40= (int)(20f * mult);
-		f.RoundCorners(g30);
+		int rim = (int)(4f * mult);
+		int band = (int)(8f * mult);
+		int corner = (int)(16f * mult);
+		int innerCorner= (int)(20f * mult);
+		f.RoundCorners(corner);
 
 
 
 		// Trimming the height before the inner layers leaves the bottom strip of the translucent
 		// base uncovered, which reads as a drop shadow.
-		height -= p1;
+		height -= shadow;
 
-		int p2=0;
+		int inset=0;
 
-		p2 +=p1;
+		inset +=shadow;
 
 
-		PixelCanvas g1 = new PixelCanvas(width-p2*2,height-p2*2);
+		PixelCanvas g1 = new PixelCanvas(width-inset*2,height-inset*2);
 		g1.Fill(0,0,0 ,200);
-		g1.RoundCorners(g30);
-	f.BlendImage(g1,p2,p2);
+		g1.RoundCorners(corner);
+	f.BlendImage(g1,inset,inset);
 
 
- byte p = 160;
-		p2 +=t1;
-		PixelCanvas g2 = new PixelCanvas(width-p2*2,height-p2*2);
+ byte grey = 160;
+		inset +=rim;
+		PixelCanvas g2 = new PixelCanvas(width-inset*2,height-inset*2);
 		g2.BlendGradient(255 ,255,255,255, 
-		          p,p,p,255
+		          grey,grey,grey,255
 			);
 
-		g2.RoundCorners(g30);
-	f.BlendImage(g2,p2,p2);
+		g2.RoundCorners(corner);
+	f.BlendImage(g2,inset,inset);
 
 
 	
 
-		// This layer is shorter by g20 and shifted down by g20, so the top band of g2 stays
+		// This layer is shorter by band and shifted down by band, so the top band of g2 stays
 		// visible above it.
-		PixelCanvas g3 = new PixelCanvas(width-p2*2,height-p2*2-g20);
-		g3.BlendGradient(220 ,220,220,255  , p,p,p,255
+		PixelCanvas g3 = new PixelCanvas(width-inset*2,height-inset*2-band);
+		g3.BlendGradient(220 ,220,220,255  , grey,grey,grey,255
 
 		         );
 
-		g3.RoundCorners(g40);
-	f.BlendImage(g3,p2,p2+g20);
+		g3.RoundCorners(innerCorner);
+	f.BlendImage(g3,inset,inset+band);
 
 	
 
 		// The top-quarter gloss fades to alpha 0 at its lower edge.
-		PixelCanvas g4 = new PixelCanvas(width-p2*2,(height/4));
+		PixelCanvas g4 = new PixelCanvas(width-inset*2,(height/4));
 
 
 		g4.BlendGradient(200 ,200,200,255  , 220,220,220,0
 
 		         );
-		g4.RoundCorners(g40);
-	f.BlendImage(g4,p2,p2+g20);
+		g4.RoundCorners(innerCorner);
+	f.BlendImage(g4,inset,inset+band);
 
 	
 		texture = f.ToTexture();
@@ -903,15 +903,15 @@ public Texture2D createBeigeButtonTexture(int width, int height)
 		if(height<width) minDimension=height;
 		// Corner is 1/8 of the shorter side plus 2, capped at 20; for 64x64 it is 10. The margin field
 		// exposes the value.
-		int t1 = (int)(minDimension  *.125f )+p3;
-		if(t1>20) t1=20;
+		int corner = (int)(minDimension  *.125f )+p3;
+		if(corner>20) corner=20;
 	 	
-		margin = t1;
+		margin = corner;
 
 
 		PixelCanvas f = new PixelCanvas(width,height);
 		f.Fill(20,20,20,188);
-		f.RoundCorners(t1);
+		f.RoundCorners(corner);
 
 
 		// Insets and sizes are fixed fractions of the canvas plus p3, so the layers keep their
@@ -919,7 +919,7 @@ public Texture2D createBeigeButtonTexture(int width, int height)
 		PixelCanvas f3 = new PixelCanvas((int)(width*.9667f),(int)(height*.9667f));
 		f3.BlendGradient(255,255,255,255,
 				0,100,0  ,255);
-		f3.RoundCorners((int)(t1*.94f));
+		f3.RoundCorners((int)(corner*.94f));
 		f.BlendImage(f3,(int)(width*.0117f)+p3,(int)(height*.0117f)+p3);
 
 		
@@ -929,7 +929,7 @@ public Texture2D createBeigeButtonTexture(int width, int height)
 
 		f4.BlendGradient(240,240,50,255,
 		         0,150,0  ,255   );
-		f4.RoundCorners((int)(t1*.875f));
+		f4.RoundCorners((int)(corner*.875f));
 		f.BlendImage(f4,(int)(width*.0234f)+p3,(int)(height*.0234f)+p3);
 
 		PixelCanvas f5 = new PixelCanvas((int)(width*.9082f),(int)(height*.478f));
@@ -938,7 +938,7 @@ public Texture2D createBeigeButtonTexture(int width, int height)
 
 		f5.BlendGradient(255 ,255,255,100,
 		         245 ,255,245  ,160   );
-		f5.RoundCorners((int)(t1*1.3f));
+		f5.RoundCorners((int)(corner*1.3f));
 		f.BlendImage(f5,(int)(width*.039f)+p3,(int)(height*.039f)+p3);
 
 
@@ -954,22 +954,22 @@ public Texture2D createBeigeButtonTexture(int width, int height)
 	public Texture2D createSideBoardTexture(int width, int height)
 	{
 
-		int hw = width;
-		int hh = height;
+		int shortSide = width;
+		int longSide = height;
 	
 		if(height<width)
 		{
 		
-			hw = height;
-			hh=width;
+			shortSide = height;
+			longSide=width;
 		}
 		
 		// 2% of the longer side, capped at a quarter of the shorter; delta drops to 1 when the
 		// shorter side is below 4.
-		int thickness=(int)(hh  *.02f );
-		if(thickness>hw/4)thickness=hw/4;
+		int thickness=(int)(longSide  *.02f );
+		if(thickness>shortSide/4)thickness=shortSide/4;
 		int delta=2;
-		if(hw<delta*2)delta=1;
+		if(shortSide<delta*2)delta=1;
 	
 	
 		PixelCanvas f=new PixelCanvas(width,height);
@@ -1020,22 +1020,22 @@ public Texture2D createBeigeButtonTexture(int width, int height)
 
 		int minDimension=width;
 		if(height<width) minDimension=height;
-		int t1 = (int)(minDimension  *.125f )+p3;
+		int corner = (int)(minDimension  *.125f )+p3;
 		// Same scheme as createScaledButtonTexture but capped at 16, with thinner fractional insets.
-		if(t1>16) t1=16;
+		if(corner>16) corner=16;
 	 	
-		margin = t1;
+		margin = corner;
 
 
 		PixelCanvas f = new PixelCanvas(width,height);
 		f.Fill(20,20,20,220);
-		f.RoundCorners(t1);
+		f.RoundCorners(corner);
 
 		
 		PixelCanvas f3 = new PixelCanvas((int)(width*.98f),(int)(height*.98f));
 		f3.BlendGradient(255,255,255,255 ,
 				0,100,0  ,255);
-		f3.RoundCorners((int)(t1*.94f));
+		f3.RoundCorners((int)(corner*.94f));
 		f.BlendImage(f3,(int)(width*.01f)+p3,(int)(height*.01f)+p3);
 
 		
@@ -1045,7 +1045,7 @@ public Texture2D createBeigeButtonTexture(int width, int height)
 
 		f4.BlendGradient(240,240,50,255 ,
 		         0,150,0  ,255   );
-		f4.RoundCorners((int)(t1*.875f));
+		f4.RoundCorners((int)(corner*.875f));
 		f.BlendImage(f4,(int)(width*.02f)+p3,(int)(height*.02f)+p3);
 
 		PixelCanvas f5 = new PixelCanvas((int)(width*.94f),(int)(height*.478f));
@@ -1055,7 +1055,7 @@ public Texture2D createBeigeButtonTexture(int width, int height)
 		f5.BlendGradient(255 ,255,255,100,
 		         245 ,255,245  ,160   );
 		
-		f5.RoundCorners((int)(t1*1.3f));
+		f5.RoundCorners((int)(corner*1.3f));
 		f.BlendImage(f5,(int)(width*.03f)+p3,(int)(height*.039f)+p3);
 
 
